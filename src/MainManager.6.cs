@@ -6,18 +6,8 @@ using UnityEngine;
 /// Menu-side handler that turns purchase flags stored in PlayerPrefs into coins, consumables,
 /// unlocks and upgrades, and keeps the coin label in step.
 /// </summary>
-public class MainManager : MonoBehaviour
+public partial class MainManager : MonoBehaviour
 {
-    public int Coins;
-    public int totalAmount;
-    public Text coinsText;
-
-    public Image[] RefillTank1, RefillTank2, RefillTank3, RefillTank4, RefillTank5, RefillTank6, RefillTank7, RefillTank8;
-    public GameObject[] tanksUnlocking;
-    public GameObject[] Shop_objs;
-    public GameObject[] RandomSpecialOffers;
-    int RandomNumber;
-    public GameObject[] fullyupgrade;
     public void SpecialOffer()
     {
         // The upper bound of Random.Range with ints is exclusive, so only the first three entries

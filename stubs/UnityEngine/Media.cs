@@ -1,0 +1,121 @@
+// Stand-in for Unity's sound, animation and rendering components. Nothing is drawn or heard: each
+// change a player would notice (a sound played or stopped, an animation played, a camera switched,
+// a renderer shown or hidden) is one line of the trace.
+using System.Collections.Generic;
+using StandIn;
+
+namespace UnityEngine
+{
+    public class AudioSource : Behaviour
+    {
+        public float volume = 1f;
+        public float spatialBlend;
+        public bool loop;
+        public bool isPlaying { get; private set; }
+        public void Play()
+        {
+            isPlaying = enabled;
+            if (enabled) Trace.Line("sound played: " + name);
+        }
+        public void Stop()
+        {
+            if (!isPlaying) return;
+            isPlaying = false;
+            Trace.Line("sound stopped: " + name);
+        }
+        protected override void OnEnabledChanged()
+        {
+            Trace.Line("sound " + (enabled ? "on: " : "off: ") + name);
+            if (!enabled) isPlaying = false;
+        }
+    }
+
+    public class Animation : Behaviour
+    {
+        /// <summary>The clips this object has, set in the scene.</summary>
+        public readonly List<string> clips = new List<string>();
+        public bool Play(string clip)
+        {
+            if (!clips.Contains(clip)) return false;
+            Trace.Line("animation played: " + name + " " + clip);
+            return true;
+        }
+        public bool Play() { Trace.Line("animation played: " + name); return true; }
+        protected override void OnEnabledChanged() => Trace.Line("animation " + (enabled ? "on: " : "off: ") + name);
+    }
+
+    public class Texture : Object { }
+    public class Sprite : Object { }
+    public class Mesh : Object { }
+    public class Shader : Object { }
+
+    public class Material : Object
+    {
+        public Color color = Color.white;
+        public Vector2 mainTextureOffset;
+        public readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
+        public readonly HashSet<string> keywords = new HashSet<string>();
+        public readonly Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2>();
+        public Material() { }
+        public Material(string name) { this.name = name; }
+        public void SetColor(string property, Color value) => colors[property] = value;
+        public Color GetColor(string property) => colors.TryGetValue(property, out Color c) ? c : Color.white;
+        public void EnableKeyword(string keyword) => keywords.Add(keyword);
+        public void DisableKeyword(string keyword) => keywords.Remove(keyword);
+        public void SetTextureOffset(string property, Vector2 offset) => offsets[property] = offset;
+    }
+
+    public class Renderer : Component
+    {
+        bool on = true;
+        public bool enabled
+        {
+            get => on;
+            set { if (on != value) Trace.Line("renderer " + (value ? "on: " : "off: ") + name); on = value; }
+        }
+        Material mat;
+        public Material material
+        {
+            get => mat;
+            set { if (mat != value && value != null && Engine.Awake) Trace.Line("material: " + name + " " + value.name); mat = value; }
+        }
+        public Material sharedMaterial { get => mat; set => mat = value; }
+    }
+
+    public class MeshRenderer : Renderer { }
+    public class SkinnedMeshRenderer : Renderer { }
+
+    public class MeshFilter : Component
+    {
+        Mesh m;
+        public Mesh mesh
+        {
+            get => m;
+            set { if (m != value && value != null && Engine.Awake) Trace.Line("mesh: " + name + " " + value.name); m = value; }
+        }
+    }
+
+    public class Light : Behaviour
+    {
+        public float intensity = 1f;
+        public Color color = Color.white;
+    }
+
+    public class Camera : Behaviour
+    {
+        public bool orthographic;
+        public float orthographicSize = 5f;
+        public float fieldOfView = 60f;
+        /// <summary>The enabled camera tagged "MainCamera".</summary>
+        public static Camera main
+        {
+            get
+            {
+                foreach (GameObject go in Engine.AllObjects())
+                    if (go.tag == "MainCamera" && go.activeInHierarchy && go.GetComponent<Camera>() is Camera c && c.enabled) return c;
+                return null;
+            }
+        }
+        protected override void OnEnabledChanged() => Trace.Line("camera " + (enabled ? "on: " : "off: ") + name);
+    }
+}

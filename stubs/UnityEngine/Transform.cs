@@ -1,0 +1,72 @@
+// Stand-in for UnityEngine.Transform: position and rotation kept local to the parent (scale is
+// stored but not applied), children in order, LookAt and TransformDirection.
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Transform : Component, IEnumerable
+    {
+        Transform parentT;
+        internal readonly List<Transform> Children = new List<Transform>();
+        public Vector3 localPosition;
+        public Quaternion localRotation = Quaternion.identity;
+        public Vector3 localScale = Vector3.one;
+
+        public Transform parent
+        {
+            get => parentT != null && !parentT.destroyed ? parentT : null;
+            set => SetParent(value);
+        }
+
+        public void SetParent(Transform p) => SetParent(p, true);
+        public void SetParent(Transform p, bool worldPositionStays)
+        {
+            Vector3 pos = position;
+            Quaternion rot = rotation;
+            parentT?.Children.Remove(this);
+            parentT = p;
+            p?.Children.Add(this);
+            if (worldPositionStays) { position = pos; rotation = rot; }
+        }
+
+        public Vector3 position
+        {
+            get => parent == null ? localPosition : parent.position + parent.rotation * localPosition;
+            set => localPosition = parent == null ? value : Quaternion.Inverse(parent.rotation) * (value - parent.position);
+        }
+
+        public Quaternion rotation
+        {
+            get => parent == null ? localRotation : parent.rotation * localRotation;
+            set => localRotation = parent == null ? value : Quaternion.Inverse(parent.rotation) * value;
+        }
+
+        public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
+        public Vector3 forward => rotation * Vector3.forward;
+        public Vector3 right => rotation * Vector3.right;
+        public Vector3 up => rotation * Vector3.up;
+        public int childCount => Children.Count;
+        public Transform GetChild(int index) => Children[index];
+        public Transform Find(string n) => Children.Find(c => c.name == n || c.gameObject.name == n);
+
+        public Vector3 TransformDirection(Vector3 direction) => rotation * direction;
+        public Vector3 TransformPoint(Vector3 point) => position + rotation * point;
+
+        public void LookAt(Transform target) => LookAt(target.position);
+        public void LookAt(Vector3 worldPosition)
+        {
+            Vector3 d = worldPosition - position;
+            if (d.sqrMagnitude > 0f) rotation = Quaternion.LookRotation(d);
+        }
+
+        public void Rotate(float x, float y, float z) => localRotation = localRotation * Quaternion.Euler(x, y, z);
+        public void Translate(Vector3 v) => position += rotation * v;
+
+        public IEnumerator GetEnumerator() => new List<Transform>(Children).GetEnumerator();
+        internal override void Reset(GameObject owner)
+        {
+            base.Reset(owner);
+        }
+    }
+}
