@@ -54,6 +54,7 @@ namespace StandIn
         /// <summary>Clears every object, timer and setting: a fresh start for a test.</summary>
         public static void Reset()
         {
+            foreach (GameObject go in objects.ToList()) if (!go.destroyed) Kill(go);
             objects.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear();
             pendingScene = null; SceneName = null; QuitRequested = false; Awake = true;
             Time.Reset(); PlayerPrefs.DeleteAll(); Social.Reset(); Input.ClearTouches(); Physics.Reset();
@@ -142,6 +143,13 @@ namespace StandIn
                     foreach (Component c in go.components)
                         if (c is MonoBehaviour b) yield return b;
         }
+
+        /// <summary>The live objects of the scene and the kept ones, in creation order.</summary>
+        public static IEnumerable<GameObject> Objects() => AllObjects();
+
+        /// <summary>The live scripts, those on active objects first.</summary>
+        public static IEnumerable<MonoBehaviour> Scripts()
+            => Live().Where(b => !b.destroyed).OrderBy(b => b.gameObject.activeInHierarchy ? 0 : 1).ToList();
 
         internal static IEnumerable<GameObject> AllObjects() => objects.Where(g => !g.destroyed).ToList();
 

@@ -1,0 +1,1 @@
+namespace Play { public static class DummyScene { public static void Build() { } } }

@@ -1,0 +1,1 @@
+namespace Play { public static class LevelsScene { public static void Build() { } } }

@@ -1,0 +1,1 @@
+namespace Play { public static class MainScene { public static void Build() { } } }
