@@ -138,10 +138,9 @@ namespace StandIn
 
         static IEnumerable<MonoBehaviour> Live()
         {
-            foreach (GameObject go in objects)
-                if (!go.destroyed)
-                    foreach (Component c in go.components)
-                        if (c is MonoBehaviour b) yield return b;
+            foreach (GameObject go in AllObjects())
+                foreach (Component c in go.components)
+                    if (c is MonoBehaviour b) yield return b;
         }
 
         /// <summary>The live objects of the scene and the kept ones, in creation order.</summary>
@@ -151,7 +150,15 @@ namespace StandIn
         public static IEnumerable<MonoBehaviour> Scripts()
             => Live().Where(b => !b.destroyed).OrderBy(b => b.gameObject.activeInHierarchy ? 0 : 1).ToList();
 
-        internal static IEnumerable<GameObject> AllObjects() => objects.Where(g => !g.destroyed).ToList();
+        internal static IEnumerable<GameObject> AllObjects() => objects.Where(g => !g.destroyed && !RootOf(g).asset).ToList();
+
+        /// <summary>Makes this tree an asset, as a prefab is in Unity: not in the scene (never woken,
+        /// updated, found or touched), only there to be copied by Instantiate.</summary>
+        public static GameObject Prefab(GameObject go)
+        {
+            go.asset = true;
+            return go;
+        }
 
         internal static void Register(GameObject go) => objects.Add(go);
 
@@ -165,7 +172,7 @@ namespace StandIn
         /// <summary>Awake for every active, not yet woken component in this tree.</summary>
         internal static void Wake(GameObject go)
         {
-            if (!go.activeInHierarchy) return;
+            if (!go.activeInHierarchy || RootOf(go).asset) return;
             foreach (Component c in go.components.ToList()) WakeComponent(c);
             foreach (Transform child in go.transform) Wake(child.gameObject);
         }

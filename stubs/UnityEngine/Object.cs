@@ -18,6 +18,7 @@ namespace UnityEngine
         }
         internal bool destroyed;
         internal bool dontDestroy;
+        internal bool asset;
 
         static bool Dead(Object o) => ReferenceEquals(o, null) || o.destroyed;
 
