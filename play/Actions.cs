@@ -85,7 +85,9 @@ namespace Play
         static string Click(string[] w)
         {
             int dot = w[0].IndexOf('.');
-            if (dot <= 0 || w.Length > 2) return "unknown action";
+            if (dot <= 0) return "unknown action";
+            // A button's string argument may hold spaces ("FIRE SPEED"): the rest of the line is one argument.
+            if (w.Length > 2) w = new[] { w[0], string.Join(" ", w, 1, w.Length - 1) };
             string script = w[0].Substring(0, dot), method = w[0].Substring(dot + 1);
             MonoBehaviour target = Engine.Scripts().FirstOrDefault(b => b.GetType().Name == script);
             if (target == null) return "no script " + script + " in this scene";

@@ -220,19 +220,19 @@ public class EbulletExplusion : MonoBehaviour
 
 	void CheckArmourConTank4 ()
 	{
-		if (PlayerPrefs.GetInt ("Armour3") != 8 && PlayerPrefs.GetInt ("Armour3") != 9 && PlayerPrefs.GetInt ("Armour3") != 10 && PlayerPrefs.GetInt ("tank4") == 4) {
+		if (PlayerPrefs.GetInt ("Armour3") != 10 && PlayerPrefs.GetInt ("Armour3") != 11 && PlayerPrefs.GetInt ("Armour3") != 12 && PlayerPrefs.GetInt ("tank4") == 4) {
 			GameManager.instance.Player_health.fillAmount -= 0.135f;
 			GameManager.instance.Player_healthMain.fillAmount -= 0.135f;
 		}
-		if (PlayerPrefs.GetInt ("Armour3") == 8 && PlayerPrefs.GetInt ("tank4") == 4) {
+		if (PlayerPrefs.GetInt ("Armour3") == 10 && PlayerPrefs.GetInt ("tank4") == 4) {
 			GameManager.instance.Player_health.fillAmount -= 0.12f;
 			GameManager.instance.Player_healthMain.fillAmount -= 0.12f;
 		}
-		if (PlayerPrefs.GetInt ("Armour3") == 9 && PlayerPrefs.GetInt ("tank4") == 4) {
+		if (PlayerPrefs.GetInt ("Armour3") == 11 && PlayerPrefs.GetInt ("tank4") == 4) {
 			GameManager.instance.Player_health.fillAmount -= 0.11f;
 			GameManager.instance.Player_healthMain.fillAmount -= 0.11f;
 		}
-		if (PlayerPrefs.GetInt ("Armour3") == 10 && PlayerPrefs.GetInt ("tank4") == 4) {
+		if (PlayerPrefs.GetInt ("Armour3") == 12 && PlayerPrefs.GetInt ("tank4") == 4) {
 			GameManager.instance.Player_health.fillAmount -= 0.091f;
 			// The top armour on tank 4 deals 0.091 per shell, so about 11 hits empty a full bar.
 			GameManager.instance.Player_healthMain.fillAmount -= 0.091f;
@@ -241,19 +241,19 @@ public class EbulletExplusion : MonoBehaviour
 
 	void CheckArmourConTank5 ()
 	{
-		if (PlayerPrefs.GetInt ("Armour4") != 9 && PlayerPrefs.GetInt ("Armour4") != 10 && PlayerPrefs.GetInt ("Armour4") != 11 && PlayerPrefs.GetInt ("tank5") == 5) {
+		if (PlayerPrefs.GetInt ("Armour4") != 13 && PlayerPrefs.GetInt ("Armour4") != 14 && PlayerPrefs.GetInt ("Armour4") != 15 && PlayerPrefs.GetInt ("tank5") == 5) {
 			GameManager.instance.Player_health.fillAmount -= 0.12f;
 			GameManager.instance.Player_healthMain.fillAmount -= 0.12f;
 		}
-		if (PlayerPrefs.GetInt ("Armour4") == 9 && PlayerPrefs.GetInt ("tank5") == 5) {
+		if (PlayerPrefs.GetInt ("Armour4") == 13 && PlayerPrefs.GetInt ("tank5") == 5) {
 			GameManager.instance.Player_health.fillAmount -= 0.11f;
 			GameManager.instance.Player_healthMain.fillAmount -= 0.11f;
 		}
-		if (PlayerPrefs.GetInt ("Armour4") == 10 && PlayerPrefs.GetInt ("tank5") == 5) {
+		if (PlayerPrefs.GetInt ("Armour4") == 14 && PlayerPrefs.GetInt ("tank5") == 5) {
 			GameManager.instance.Player_health.fillAmount -= 0.091f;
 			GameManager.instance.Player_healthMain.fillAmount -= 0.091f;
 		}
-		if (PlayerPrefs.GetInt ("Armour4") == 11 && PlayerPrefs.GetInt ("tank5") == 5) {
+		if (PlayerPrefs.GetInt ("Armour4") == 15 && PlayerPrefs.GetInt ("tank5") == 5) {
 			GameManager.instance.Player_health.fillAmount -= 0.085f;
 			GameManager.instance.Player_healthMain.fillAmount -= 0.085f;
 		}
@@ -261,19 +261,19 @@ public class EbulletExplusion : MonoBehaviour
 
 	void CheckArmourConTank6 ()
 	{
-		if (PlayerPrefs.GetInt ("Armour5") != 10 && PlayerPrefs.GetInt ("Armour5") != 11 && PlayerPrefs.GetInt ("Armour5") != 12 && PlayerPrefs.GetInt ("tank6") == 6) {
+		if (PlayerPrefs.GetInt ("Armour5") != 16 && PlayerPrefs.GetInt ("Armour5") != 17 && PlayerPrefs.GetInt ("Armour5") != 18 && PlayerPrefs.GetInt ("tank6") == 6) {
 			GameManager.instance.Player_health.fillAmount -= 0.11f;
 			GameManager.instance.Player_healthMain.fillAmount -= 0.11f;
 		}
-		if (PlayerPrefs.GetInt ("Armour5") == 10 && PlayerPrefs.GetInt ("tank6") == 6) {
+		if (PlayerPrefs.GetInt ("Armour5") == 16 && PlayerPrefs.GetInt ("tank6") == 6) {
 			GameManager.instance.Player_health.fillAmount -= 0.091f;
 			GameManager.instance.Player_healthMain.fillAmount -= 0.091f;
 		}
-		if (PlayerPrefs.GetInt ("Armour5") == 11 && PlayerPrefs.GetInt ("tank6") == 6) {
+		if (PlayerPrefs.GetInt ("Armour5") == 17 && PlayerPrefs.GetInt ("tank6") == 6) {
 			GameManager.instance.Player_health.fillAmount -= 0.085f;
 			GameManager.instance.Player_healthMain.fillAmount -= 0.085f;
 		}
-		if (PlayerPrefs.GetInt ("Armour5") == 12 && PlayerPrefs.GetInt ("tank6") == 6) {
+		if (PlayerPrefs.GetInt ("Armour5") == 18 && PlayerPrefs.GetInt ("tank6") == 6) {
 			GameManager.instance.Player_health.fillAmount -= 0.078f;
 			GameManager.instance.Player_healthMain.fillAmount -= 0.078f;
 		}
@@ -281,19 +281,19 @@ public class EbulletExplusion : MonoBehaviour
 
 	void CheckArmourConTank7 ()
 	{
-		if (PlayerPrefs.GetInt ("Armour6") != 11 && PlayerPrefs.GetInt ("Armour6") != 12 && PlayerPrefs.GetInt ("Armour6") != 13 && PlayerPrefs.GetInt ("tank7") == 7) {
+		if (PlayerPrefs.GetInt ("Armour6") != 19 && PlayerPrefs.GetInt ("Armour6") != 20 && PlayerPrefs.GetInt ("Armour6") != 21 && PlayerPrefs.GetInt ("tank7") == 7) {
 			GameManager.instance.Player_health.fillAmount -= 0.091f;
 			GameManager.instance.Player_healthMain.fillAmount -= 0.091f;
 		}
-		if (PlayerPrefs.GetInt ("Armour6") == 11 && PlayerPrefs.GetInt ("tank7") == 7) {
+		if (PlayerPrefs.GetInt ("Armour6") == 19 && PlayerPrefs.GetInt ("tank7") == 7) {
 			GameManager.instance.Player_health.fillAmount -= 0.085f;
 			GameManager.instance.Player_healthMain.fillAmount -= 0.085f;
 		}
-		if (PlayerPrefs.GetInt ("Armour6") == 12 && PlayerPrefs.GetInt ("tank7") == 7) {
+		if (PlayerPrefs.GetInt ("Armour6") == 20 && PlayerPrefs.GetInt ("tank7") == 7) {
 			GameManager.instance.Player_health.fillAmount -= 0.078f;
 			GameManager.instance.Player_healthMain.fillAmount -= 0.078f;
 		}
-		if (PlayerPrefs.GetInt ("Armour6") == 13 && PlayerPrefs.GetInt ("tank7") == 7) {
+		if (PlayerPrefs.GetInt ("Armour6") == 21 && PlayerPrefs.GetInt ("tank7") == 7) {
 			GameManager.instance.Player_health.fillAmount -= 0.074f;
 			GameManager.instance.Player_healthMain.fillAmount -= 0.074f;
 		}
@@ -301,19 +301,19 @@ public class EbulletExplusion : MonoBehaviour
 
 	void CheckArmourConTank8 ()
 	{
-		if (PlayerPrefs.GetInt ("Armour7") != 12 && PlayerPrefs.GetInt ("Armour7") != 13 && PlayerPrefs.GetInt ("Armour7") != 14 && PlayerPrefs.GetInt ("tank8") == 8) {
+		if (PlayerPrefs.GetInt ("Armour7") != 22 && PlayerPrefs.GetInt ("Armour7") != 23 && PlayerPrefs.GetInt ("Armour7") != 24 && PlayerPrefs.GetInt ("tank8") == 8) {
 			GameManager.instance.Player_health.fillAmount -= 0.085f;
 			GameManager.instance.Player_healthMain.fillAmount -= 0.085f;
 		}
-		if (PlayerPrefs.GetInt ("Armour7") == 12 && PlayerPrefs.GetInt ("tank8") == 8) {
+		if (PlayerPrefs.GetInt ("Armour7") == 22 && PlayerPrefs.GetInt ("tank8") == 8) {
 			GameManager.instance.Player_health.fillAmount -= 0.078f;
 			GameManager.instance.Player_healthMain.fillAmount -= 0.078f;
 		}
-		if (PlayerPrefs.GetInt ("Armour7") == 13 && PlayerPrefs.GetInt ("tank8") == 8) {
+		if (PlayerPrefs.GetInt ("Armour7") == 23 && PlayerPrefs.GetInt ("tank8") == 8) {
 			GameManager.instance.Player_health.fillAmount -= 0.074f;
 			GameManager.instance.Player_healthMain.fillAmount -= 0.074f;
 		}
-		if (PlayerPrefs.GetInt ("Armour7") == 14 && PlayerPrefs.GetInt ("tank8") == 8) {
+		if (PlayerPrefs.GetInt ("Armour7") == 24 && PlayerPrefs.GetInt ("tank8") == 8) {
 			GameManager.instance.Player_health.fillAmount -= 0.069f;
 			// The strongest setup deals 0.069 per shell, so 15 hits empty a full bar.
 			GameManager.instance.Player_healthMain.fillAmount -= 0.069f;

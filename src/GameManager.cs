@@ -1280,8 +1280,8 @@ IEnumerator Timer()
 		}
 
 		 // Health is shown as a whole percent; a fill of 0.734 becomes 73.
-		 float temp_health = Player_health.fillAmount * 100;
-		 int final_health = (int)Mathf.Round (temp_health);
+		 temp_health = Player_health.fillAmount * 100;
+		 final_health = (int)Mathf.Round (temp_health);
 		 // Counts up from 100 to 1000 in steps of 50, 19 frames at 0.05 seconds, and plays the
 		 // coin effect on the last one.
 		 for ( i = 100; i <= 1000; i += 50) {

@@ -1,20 +1,32 @@
-using UnityEngine;
+// S1 (JOBS.md): SoundMenager plays and stops the source each SoundGame value maps to, run through
+// the menu scene's SoundMenager as play's action lines run it.
 using Xunit;
 
 public class SoundTests : SceneTest
 {
-    [Fact]
-    public void PlaySoundPlaysTheMappedSourceAndStopSoundStopsIt()
+    [Theory]
+    [InlineData("Button", "ButtonClick", false)]
+    [InlineData("Upgrade", "TankUpgrade", false)]
+    [InlineData("GetIntoPos", "GetIntoPosition", true)]
+    [InlineData("Plane", "VictoryPlanes", true)]
+    [InlineData("VPannel", "VictoryPanels", true)]
+    [InlineData("coin", "Coin", true)]
+    [InlineData("Fail", "Fail", true)]
+    [InlineData("Attack", "MissileAttack", true)]
+    [InlineData("TargetHit", "TargetHit", true)]
+    [InlineData("Enemyfire", "EnemyTankFire", true)]
+    [InlineData("OrderRecieved", "OrderReceived", true)]
+    [InlineData("InforcementArived", "ReinforcementArrived", true)]
+    [InlineData("GoGoGo", "GoGoGo", true)]
+    [InlineData("VisualOnTarget", "VisualOnTarget", true)]
+    [InlineData("DemoAircraft", "VisualOnTarget", true)]
+    public void S1_PlaySoundPlaysTheMappedSourceAndStopSoundStopsIt(string sound, string source, bool stops)
     {
-        var sounds = new GameObject("Sounds").AddComponent<SoundMenager>();
-        sounds.fail = new GameObject("fail").AddComponent<AudioSource>();
-        sounds.buttonclick = new GameObject("buttonclick").AddComponent<AudioSource>();
-        Assert.Same(sounds, SoundMenager.Singlton);
-
-        SoundMenager.Singlton.PlaySound(SoundGame.Fail);
-        Assert.True(sounds.fail.isPlaying);
-        Assert.False(sounds.buttonclick.isPlaying);
-        SoundMenager.Singlton.StopSound(SoundGame.Fail);
-        Assert.False(sounds.fail.isPlaying);
+        Start("Main");
+        StandIn.Trace.Clear();
+        Act("SoundMenager.PlaySound " + sound);
+        Assert.Equal(new[] { "sound played: " + source }, StandIn.Trace.Lines);
+        Act("SoundMenager.StopSound " + sound);
+        Assert.Equal(stops, Saw("sound stopped: " + source));
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for Unity's navigation agent (UnityEngine.AI.NavMeshAgent), plainly: while enabled it
-// moves straight toward its destination at its speed, stopping within stoppingDistance.
+// moves straight toward its destination at its speed, stopping within stoppingDistance. Its
+// starting and stopping, which a player sees, are traced.
 using StandIn;
 
 namespace UnityEngine.AI
@@ -10,7 +11,7 @@ namespace UnityEngine.AI
         public float stoppingDistance;
         public Vector3 destination { get; private set; }
         public Vector3 velocity { get; private set; }
-        bool hasPath;
+        bool hasPath, moving;
 
         public bool SetDestination(Vector3 target)
         {
@@ -22,12 +23,17 @@ namespace UnityEngine.AI
         internal void Move(float dt)
         {
             velocity = Vector3.zero;
-            if (!enabled || !hasPath || dt <= 0f || !gameObject.activeInHierarchy) return;
+            if (dt <= 0f) return;
             Vector3 from = transform.position, to = new Vector3(destination.x, from.y, destination.z);
-            if ((to - from).magnitude <= System.Math.Max(stoppingDistance, 0.01f)) return;
-            Vector3 next = Vector3.MoveTowards(from, to, speed * dt);
-            velocity = (next - from) / dt;
-            transform.position = next;
+            if (enabled && hasPath && gameObject.activeInHierarchy && (to - from).magnitude > System.Math.Max(stoppingDistance, 0.01f))
+            {
+                Vector3 next = Vector3.MoveTowards(from, to, speed * dt);
+                velocity = (next - from) / dt;
+                transform.position = next;
+            }
+            bool now = velocity.sqrMagnitude > 0f;
+            if (now != moving) Trace.Line((now ? "moving: " : "stopped: ") + name);
+            moving = now;
         }
     }
 }

@@ -17,6 +17,7 @@ namespace StandIn
         public static bool Echo;
         public static void Line(string line)
         {
+            if (!Engine.Awake) return; // nothing is seen while a scene is being built
             Lines.Add(line);
             if (Echo) System.Console.WriteLine(line);
         }
@@ -37,7 +38,7 @@ namespace StandIn
         static string pendingScene;
 
         /// <summary>False while a scene is being built: its objects wake together afterwards.</summary>
-        public static bool Awake { get; private set; }
+        public static bool Awake { get; private set; } = true;
         public static string SceneName { get; private set; }
         public static int SceneIndex => sceneNames.IndexOf(SceneName);
         public static bool QuitRequested { get; internal set; }

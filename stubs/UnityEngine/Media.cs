@@ -41,7 +41,7 @@ namespace UnityEngine
             return true;
         }
         public bool Play() { Trace.Line("animation played: " + name); return true; }
-        protected override void OnEnabledChanged() => Trace.Line("animation " + (enabled ? "on: " : "off: ") + name);
+        protected override void OnEnabledChanged() { if (Engine.Awake) Trace.Line("animation " + (enabled ? "on: " : "off: ") + name); }
     }
 
     public class Texture : Object { }
@@ -105,7 +105,12 @@ namespace UnityEngine
     {
         public bool orthographic;
         public float orthographicSize = 5f;
-        public float fieldOfView = 60f;
+        float fov = 60f;
+        public float fieldOfView
+        {
+            get => fov;
+            set { if (fov != value) Trace.Line("field of view: " + name + " = " + value.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture)); fov = value; }
+        }
         /// <summary>The enabled camera tagged "MainCamera".</summary>
         public static Camera main
         {

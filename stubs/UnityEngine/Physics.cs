@@ -1,8 +1,10 @@
-// Stand-in for Unity's physics, plainly: a Rigidbody moves by its velocity unless kinematic (no
-// gravity, no collision response); sphere and box colliders (boxes axis-aligned) on active objects
-// send OnTriggerEnter / OnTriggerExit to the scripts of both objects when an overlap begins or ends,
-// one of them is a trigger and one has a Rigidbody; a moving body's step is swept, so a fast shell
-// cannot pass through a tank between frames; Physics.Raycast tests the colliders by layer mask.
+// Stand-in for Unity's physics, plainly: a Rigidbody moves by its velocity unless kinematic, and
+// gravity pulls one that uses it down onto the ground, the plane y = 0 (no other collision
+// response); sphere and box colliders (boxes axis-aligned) on active objects send OnTriggerEnter /
+// OnTriggerExit to the scripts of both objects when an overlap begins or ends, one of them is a
+// trigger and one has a Rigidbody; a moving body's step is swept, so a fast shell cannot pass
+// through a tank between frames; Physics.Raycast tests the colliders by layer mask and, as in
+// Unity, does not hit a collider that its origin is inside.
 using System.Collections.Generic;
 using System.Linq;
 using StandIn;
@@ -111,10 +113,19 @@ namespace UnityEngine
             {
                 b.lastPosition = b.transform.position;
                 b.moved = false;
+                bool falls = !b.isKinematic && b.useGravity && dt > 0f;
+                if (falls && b.lastPosition.y > 0f) b.velocity += new Vector3(0f, -9.81f, 0f) * dt;
                 if (!b.isKinematic && b.velocity.sqrMagnitude > 0f && dt > 0f)
                 {
                     b.transform.position = b.lastPosition + b.velocity * dt;
                     b.moved = true;
+                    if (falls && b.lastPosition.y >= 0f && b.transform.position.y < 0f)
+                    {
+                        // It lands on the ground and stops falling.
+                        Vector3 p = b.transform.position, v = b.velocity;
+                        b.transform.position = new Vector3(p.x, 0f, p.z);
+                        b.velocity = new Vector3(v.x, 0f, v.z);
+                    }
                 }
             }
             List<Collider> all = Live().ToList();
@@ -176,7 +187,7 @@ namespace UnityEngine
             float best = float.MaxValue;
             foreach (Collider c in Live())
             {
-                if ((layerMask & (1 << c.gameObject.layer)) == 0) continue;
+                if ((layerMask & (1 << c.gameObject.layer)) == 0 || c.Distance(origin) <= 0f) continue;
                 float t = c.Sweep(origin, origin + dir * reach, 0f);
                 if (t < 0f || t * reach >= best) continue;
                 best = t * reach;
