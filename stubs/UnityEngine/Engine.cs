@@ -107,20 +107,20 @@ namespace StandIn
                 }
             Each("Update");
             foreach (Coroutine c in coroutines.ToList())
-                if (!c.done && Time.time >= c.resumeAt) Step(c);
+                if (!c.done && Due(c.resumeAt)) Step(c);
             coroutines.RemoveAll(c => c.done);
-            foreach (var inv in invokes.Where(i => i.at <= Time.time).ToList())
+            foreach (var inv in invokes.Where(i => Due(i.at)).ToList())
             {
                 invokes.Remove(inv);
                 if (!inv.who.destroyed) Message(inv.who, inv.method);
             }
             Each("LateUpdate");
             Physics.Step(Time.deltaTime);
-            foreach (var d in destroys.Where(d => d.at <= Time.time).ToList())
+            foreach (var d in destroys.Where(d => Due(d.at)).ToList())
             {
                 destroys.Remove(d);
                 if (d.what is GameObject go) Kill(go);
-                else if (d.what is Component c) { c.destroyed = true; c.gameObject.components.Remove(c); }
+                else if (d.what is Component c) { c.destroyed = true; c.gameObject.components.Remove(c); Changed(); }
             }
             objects.RemoveAll(g => g.destroyed);
             if (pendingScene != null)
@@ -151,17 +151,34 @@ namespace StandIn
         public static IEnumerable<MonoBehaviour> Scripts()
             => Live().Where(b => !b.destroyed).OrderBy(b => b.gameObject.activeInHierarchy ? 0 : 1).ToList();
 
-        internal static IEnumerable<GameObject> AllObjects() => objects.Where(g => !g.destroyed && !RootOf(g).asset).ToList();
+        /// <summary>A wait ends on the frame whose time reaches it (summed frame steps drift a little).</summary>
+        static bool Due(float at) => Time.time >= at - 1e-4f;
+
+        static int version, cachedVersion = -1;
+        static List<GameObject> cached;
+        /// <summary>Objects, components or the hierarchy changed: the live lists are made anew.</summary>
+        internal static void Changed() => version++;
+
+        internal static IEnumerable<GameObject> AllObjects()
+        {
+            if (cachedVersion != version)
+            {
+                cached = objects.Where(g => !g.destroyed && !RootOf(g).asset).ToList();
+                cachedVersion = version;
+            }
+            return cached;
+        }
 
         /// <summary>Makes this tree an asset, as a prefab is in Unity: not in the scene (never woken,
         /// updated, found or touched), only there to be copied by Instantiate.</summary>
         public static GameObject Prefab(GameObject go)
         {
             go.asset = true;
+            Changed();
             return go;
         }
 
-        internal static void Register(GameObject go) => objects.Add(go);
+        internal static void Register(GameObject go) { objects.Add(go); Changed(); }
 
         static GameObject RootOf(GameObject go)
         {
@@ -201,6 +218,7 @@ namespace StandIn
         {
             foreach (Transform child in go.transform) Kill(child.gameObject);
             go.destroyed = true;
+            Changed();
             foreach (Component c in go.components) c.destroyed = true;
             foreach (Coroutine c in coroutines) if (c.owner.gameObject == go) c.done = true;
             go.transform.parent?.Children.Remove(go.transform);
@@ -297,6 +315,16 @@ namespace StandIn
         internal static void StopCoroutines(MonoBehaviour b) { foreach (Coroutine c in coroutines) if (c.owner == b) c.done = true; }
         internal static void Invoke(MonoBehaviour b, string method, float t) => invokes.Add((b, method, Time.time + t));
         internal static void CancelInvokes(MonoBehaviour b) => invokes.RemoveAll(i => i.who == b);
-        internal static IEnumerable<Component> AllComponents() => AllObjects().SelectMany(g => g.components.ToList());
+        static int componentsVersion = -1;
+        static List<Component> components;
+        internal static IEnumerable<Component> AllComponents()
+        {
+            if (componentsVersion != version)
+            {
+                components = AllObjects().SelectMany(g => g.components).ToList();
+                componentsVersion = version;
+            }
+            return components;
+        }
     }
 }

@@ -149,6 +149,7 @@ namespace UnityEngine
             var c = (Component)System.Activator.CreateInstance(type);
             c.gameObject = this;
             components.Add(c);
+            Engine.Changed();
             if (Engine.Awake && activeInHierarchy) Engine.WakeComponent(c);
             return c;
         }
@@ -206,6 +207,7 @@ namespace UnityEngine
                 Component d = (Component)c.ShallowCopy();
                 d.Reset(copy);
                 copy.components.Add(d);
+                Engine.Changed();
                 map[c] = d;
             }
             foreach (Transform child in transform.Children.ToList())

@@ -2,6 +2,7 @@
 // stored but not applied), children in order, LookAt and TransformDirection.
 using System.Collections;
 using System.Collections.Generic;
+using StandIn;
 
 namespace UnityEngine
 {
@@ -27,6 +28,7 @@ namespace UnityEngine
             parentT?.Children.Remove(this);
             parentT = p;
             p?.Children.Add(this);
+            Engine.Changed();
             if (worldPositionStays) { position = pos; rotation = rot; }
         }
 
