@@ -116,12 +116,20 @@ namespace Play
             }
             else if (level == 9 || level == 12)
             {
-                // Waves: driving 40 ahead (Complete's trigger) starts them; on level 12 after six tanks.
+                // Waves held back (EnemyIndex) that driving 40 ahead (Complete's trigger) starts:
+                // all six of level 9, three of level 12's nine.
                 int first = level == 9 ? 0 : 6;
                 shown = Enumerable.Range(0, first).Select(i => Unit(i + 1, spots[i])).ToArray();
                 complete.EnemyIndex = Enumerable.Range(first, count - first).Select(i => Unit(i + 1, spots[i], false)).ToArray();
                 SphereCollider start = Play.Build.Sphere(group, 15f, true);
                 start.center = new Vector3(0, 0, 40);
+                if (level == 9)
+                {
+                    // Level 9's victory hides the escort warning as level 6's does: its
+                    // ConveyControl holds one, with no zone to leave.
+                    Play.Build.Add<ConveyControl>("ConvoyControl", root).WarningTxt =
+                        Play.Build.Text("ConvoyWarning", root, "Stay with the convoy!", false).gameObject;
+                }
             }
             else if (level == 7)
             {

@@ -27,7 +27,8 @@ namespace Play
         {
             int level = PlayerPrefs.GetInt("LevelNo");
 
-            // Kept from "Main"; made here for a scene started directly (Awake drops a duplicate).
+            // Kept from "Main"; made here for a scene started directly (Awake drops a duplicate;
+            // the achievements, which have no such check, only when none is kept).
             GameObject music = Play.Build.Obj("BGMusic");
             music.AddComponent<AudioSource>().loop = true;
             music.AddComponent<BGMusicScript>();
@@ -55,7 +56,8 @@ namespace Play
             for (int n = 1; n <= LevelCount; n++) Level(gm, n);
             Tutorial(gm, funcs);
 
-            // Reward, objectives and values as set in the inspector.
+            // Inspector values: level 12's countdown, and the targets shown per level (the enemies
+            // LevelsCombat places), by the index CheckLevelno reads (level 2: [0] ... level 15: [13]).
             gm.TimeLeft = 5f;
             gm.totaltargetamount = new[] { 2, 3, 4, 5, 4, 8, 0, 6, 5, 6, 0, 7, 8, 9 };
 
