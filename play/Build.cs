@@ -1,6 +1,7 @@
 // What the Unity editor does for a scene, in code: objects, their components and inspector values.
 // The scene builders use these to make the objects the scripts' fields point at.
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -48,6 +49,15 @@ namespace Play
         public static Image[] Images(string prefix, int count, Transform parent = null) => Adds<Image>(prefix, count, parent);
 
         public static AudioSource Sound(string name, Transform parent = null) => Add<AudioSource>(name, parent);
+
+        /// <summary>SoundMenager with a source for each of its fields, each named as its field.</summary>
+        public static SoundMenager Sounds()
+        {
+            SoundMenager s = Add<SoundMenager>("Sounds");
+            foreach (FieldInfo f in typeof(SoundMenager).GetFields())
+                if (f.FieldType == typeof(AudioSource)) f.SetValue(s, Sound(f.Name, s.transform));
+            return s;
+        }
 
         public static Animation Animation(GameObject go, params string[] clips)
         {

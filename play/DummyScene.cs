@@ -21,7 +21,7 @@ namespace Play
             bgSound.loop = true;
             bgSound.gameObject.AddComponent<BGMusicScript>();
             Make.Add<Ads_Manager>("AdsManager");
-            Sounds();
+            Make.Sounds();
 
             var menu = Make.Add<DummyyyyyMainn>("DummyMenu");
             Transform canvas = Make.Obj("Canvas").transform;
@@ -94,22 +94,6 @@ namespace Play
             menu.objs_deactiveForTut = new[] { scroll.gameObject }.Concat(Enumerable.Range(1, 5).Select(i => Make.Obj("tutOff" + i, canvas, i < 4))).ToArray();
             menu.objs_deactiveForTut[3].AddComponent<Button>().interactable = false;
             menu.objs_ActiveForTut = Make.Objs("tutOn", 2, levels, true);
-        }
-
-        /// <summary>SoundMenager with every source it has, each on its own object.</summary>
-        static void Sounds()
-        {
-            var s = Make.Add<SoundMenager>("SoundManager");
-            Transform t = s.transform;
-            s.main1 = Make.Sound("main1", t); s.buttonclick = Make.Sound("buttonclick", t);
-            s.tankupgrade = Make.Sound("tankupgrade", t); s.getPos = Make.Sound("getPos", t);
-            s.v_planes = Make.Sound("v_planes", t); s.v_pannels = Make.Sound("v_pannels", t);
-            s.coin = Make.Sound("coin", t); s.fail = Make.Sound("fail", t);
-            s.zoom = Make.Sound("zoom", t); s.resetturret = Make.Sound("resetturret", t);
-            s.missileattack = Make.Sound("missileattack", t); s.targethit = Make.Sound("targethit", t);
-            s.enemytankfire = Make.Sound("enemytankfire", t); s.orderrecieved = Make.Sound("orderrecieved", t);
-            s.inforcementarrived = Make.Sound("inforcementarrived", t); s.gogogo = Make.Sound("gogogo", t);
-            s.visualontarget = Make.Sound("visualontarget", t); s.demoaircraft = Make.Sound("demoaircraft", t);
         }
     }
 }

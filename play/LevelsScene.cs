@@ -34,7 +34,7 @@ namespace Play
             music.AddComponent<BGMusicScript>();
             Play.Build.Add<Ads_Manager>("AdsManager");
             if (AchievementsScript.instance == null) Play.Build.Add<AchievementsScript>("Achievements");
-            Sounds();
+            Play.Build.Sounds();
 
             var gm = Play.Build.Add<GameManager>("GameManager");
 
@@ -323,18 +323,5 @@ namespace Play
 
         static T Trigger<T>(string name, Transform parent, Vector3 at) where T : Component => Zone(name, parent, at).AddComponent<T>();
 
-        /// <summary>SoundMenager with a source for each of its fields.</summary>
-        static void Sounds()
-        {
-            var s = Play.Build.Add<SoundMenager>("Sounds");
-            Transform t = s.transform;
-            s.main1 = Play.Build.Sound("main1", t); s.buttonclick = Play.Build.Sound("buttonclick", t); s.tankupgrade = Play.Build.Sound("tankupgrade", t);
-            s.getPos = Play.Build.Sound("getPos", t); s.v_planes = Play.Build.Sound("v_planes", t); s.v_pannels = Play.Build.Sound("v_pannels", t);
-            s.coin = Play.Build.Sound("coin", t); s.fail = Play.Build.Sound("fail", t); s.zoom = Play.Build.Sound("zoom", t);
-            s.resetturret = Play.Build.Sound("resetturret", t); s.missileattack = Play.Build.Sound("missileattack", t); s.targethit = Play.Build.Sound("targethit", t);
-            s.enemytankfire = Play.Build.Sound("enemytankfire", t); s.orderrecieved = Play.Build.Sound("orderrecieved", t);
-            s.inforcementarrived = Play.Build.Sound("inforcementarrived", t); s.gogogo = Play.Build.Sound("gogogo", t);
-            s.visualontarget = Play.Build.Sound("visualontarget", t); s.demoaircraft = Play.Build.Sound("demoaircraft", t);
-        }
     }
 }

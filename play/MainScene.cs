@@ -27,7 +27,7 @@ namespace Play
             Make.Add<Ads_Manager>("AdsManager");
             Make.Add<AchievementsScript>("Achievements");
             Make.Add<LeaderBoardManager>("LeaderBoard");
-            Sounds();
+            Make.Sounds();
 
             Transform ui = Make.Obj("Canvas").transform;
             MainManager m = Make.Add<MainManager>("MainManager");
@@ -58,31 +58,6 @@ namespace Play
             Upgrades(m, hangar);
             Tutorial(m, ui, menu, hangar, levels);
             Shop(m, ui, menu);
-        }
-
-        /// <summary>SoundMenager with a source for each of its fields.</summary>
-        static void Sounds()
-        {
-            SoundMenager s = Make.Add<SoundMenager>("Sounds");
-            Transform t = s.transform;
-            s.main1 = Make.Sound("MainTheme", t);
-            s.buttonclick = Make.Sound("ButtonClick", t);
-            s.tankupgrade = Make.Sound("TankUpgrade", t);
-            s.getPos = Make.Sound("GetIntoPosition", t);
-            s.v_planes = Make.Sound("VictoryPlanes", t);
-            s.v_pannels = Make.Sound("VictoryPanels", t);
-            s.coin = Make.Sound("Coin", t);
-            s.fail = Make.Sound("Fail", t);
-            s.zoom = Make.Sound("Zoom", t);
-            s.resetturret = Make.Sound("ResetTurret", t);
-            s.missileattack = Make.Sound("MissileAttack", t);
-            s.targethit = Make.Sound("TargetHit", t);
-            s.enemytankfire = Make.Sound("EnemyTankFire", t);
-            s.orderrecieved = Make.Sound("OrderReceived", t);
-            s.inforcementarrived = Make.Sound("ReinforcementArrived", t);
-            s.gogogo = Make.Sound("GoGoGo", t);
-            s.visualontarget = Make.Sound("VisualOnTarget", t);
-            s.demoaircraft = Make.Sound("DemoAircraft", t);
         }
 
         /// <summary>The level list (buttons with their number and lock), the level details and the play panel.</summary>

@@ -30,7 +30,7 @@ public class MainMenuTests : SceneTest
         Assert.False(Obj("LevelScroll").GetComponent<ScrollRect>().enabled);
         Assert.False(Obj("HangarButton").GetComponent<Button>().interactable);
 
-        Shows("MainManager.claim", "text: coinsText = 3000", "hidden: WelcomePanel", "sound played: ButtonClick");
+        Shows("MainManager.claim", "text: coinsText = 3000", "hidden: WelcomePanel", "sound played: buttonclick");
         Assert.Equal(1, Pref("claim"));
 
         Trace.Clear();
@@ -56,7 +56,7 @@ public class MainMenuTests : SceneTest
     public void M2_EveryPanelButtonOpensAndClosesItsPanelWithTheButtonSound()
     {
         Start("Main");
-        const string click = "sound played: ButtonClick";
+        const string click = "sound played: buttonclick";
         Shows("MainManager.AllPannelBtns levels", "shown: LevelsPanel", "hidden: MenuPanel", "shown: LevelsBackToMenu", click);
         Shows("MainManager.AllPannelBtns backFromLevels", "hidden: LevelsPanel", "shown: MenuPanel", click);
         Shows("MainManager.AllPannelBtns hanger", "shown: HangarPanel", "hidden: MenuCamera", "shown: HangarStage", click);
@@ -119,7 +119,7 @@ public class MainMenuTests : SceneTest
     {
         Start("Main");
         Shows("MainManager.nextTank", "shown: MenuTank2", "shown: HangarTank2", "shown: UpgradePanelTank2", "shown: Tank2Lock",
-            "shown: BuyTank2Button", "hidden: SelectTankButton", "sound played: ButtonClick");
+            "shown: BuyTank2Button", "hidden: SelectTankButton", "sound played: buttonclick");
         Assert.Equal(1, Pref("presentTankPlayed"));
         Assert.Equal(2, Pref("tank2"));
         Assert.False(PlayerPrefs.HasKey("tank1"));
@@ -172,7 +172,7 @@ public class MainMenuTests : SceneTest
     {
         PlayerPrefs.SetInt("coins", price);
         Start("Main");
-        Shows("MainManager.UnlockTanks " + key, "sound played: ButtonClick");
+        Shows("MainManager.UnlockTanks " + key, "sound played: buttonclick");
         Assert.Equal(price, Pref("coins"));
         Assert.Equal(0, Pref("buy_neverActiveT" + tank));
 
@@ -189,8 +189,8 @@ public class MainMenuTests : SceneTest
         PlayerPrefs.SetInt("coins", 10000);
         Start("Main");
         Btn("hanger");
-        Shows("MainManager.AllUpgrades t1armor", "shown: T1ArmourUpgrade", "sound played: ButtonClick");
-        Shows("MainManager.AllUpgrades armour1000", "text: coinsText = 9000", "sound played: TankUpgrade");
+        Shows("MainManager.AllUpgrades t1armor", "shown: T1ArmourUpgrade", "sound played: buttonclick");
+        Shows("MainManager.AllUpgrades armour1000", "text: coinsText = 9000", "sound played: tankupgrade");
         Assert.Equal(1, Pref("Armour"));
         Shows("wait 0.02", "hidden: T1ArmourBuy1", "shown: T1ArmourBuy2", "fill: T1ArmourBar = 0.40", "text: T1ArmourValue = 125");
         Act("MainManager.AllUpgrades armour2000", "MainManager.AllUpgrades armour3000");
@@ -206,7 +206,7 @@ public class MainMenuTests : SceneTest
     {
         PlayerPrefs.SetInt("coins", 1000);
         Start("Main");
-        Shows("MainManager.AllUpgrades armour1000", "sound played: TankUpgrade");
+        Shows("MainManager.AllUpgrades armour1000", "sound played: tankupgrade");
         Assert.Equal(1000, Pref("coins"));
         Assert.Equal(0, Pref("Armour"));
     }
@@ -287,7 +287,7 @@ public class MainMenuTests : SceneTest
         Assert.Equal(0f, Obj("EffectsSlider").GetComponent<Slider>().value);
         Assert.False(Saw("sound played"));
         Act("slide EffectsSlider 1", "wait 0.1");
-        Shows("MainManager.AllPannelBtns quitSoundPannel", "sound played: ButtonClick");
+        Shows("MainManager.AllPannelBtns quitSoundPannel", "sound played: buttonclick");
     }
 
     [Fact]
@@ -295,10 +295,10 @@ public class MainMenuTests : SceneTest
     {
         Start("Main");
         Assert.True(Saw("social: sign-in succeeded"));
-        Shows("MainManager.AllPannelBtns leaderboards", "social: leaderboard screen shown", "sound played: ButtonClick");
-        Shows("MainManager.AllPannelBtns achievments", "social: achievements screen shown", "sound played: ButtonClick");
+        Shows("MainManager.AllPannelBtns leaderboards", "social: leaderboard screen shown", "sound played: buttonclick");
+        Shows("MainManager.AllPannelBtns achievments", "social: achievements screen shown", "sound played: buttonclick");
         Act("net off");
-        Shows("MainManager.AllPannelBtns leaderboards", "sound played: ButtonClick");
+        Shows("MainManager.AllPannelBtns leaderboards", "sound played: buttonclick");
         Assert.False(Saw("leaderboard screen"));
     }
 
