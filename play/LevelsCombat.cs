@@ -11,6 +11,7 @@ using DG.Tweening;
 using StandIn;
 using UnityEngine;
 using UnityEngine.AI;
+using Make = Play.Build;
 
 namespace Play
 {
@@ -34,19 +35,19 @@ namespace Play
         public static void Build(GameManager gm, int level)
         {
             if (level < 1 || level >= gm.levels.Length) return;
-            Transform root = Play.Build.Obj("Combat", gm.levels[level].transform).transform;
+            Transform root = Make.Obj("Combat", gm.levels[level].transform).transform;
             Vector3 at = gm.levelpos[level - 1].transform.position;
             int count = enemyCount[level];
 
             // The power-ups: pools of repairs, air strikes and parachute crates, and the banners.
-            GameObject[] banners = { Play.Build.Text("AirStrikeCollected", root, "Air strike collected", false).gameObject,
-                Play.Build.Text("RepairCollected", root, "Repair collected", false).gameObject };
-            var powers = Play.Build.Add<PowerGenerator>("PowerGenerator", root);
-            powers.dumy = Play.Build.Obj("DropPoint", root).transform;
+            GameObject[] banners = { Make.Text("AirStrikeCollected", root, "Air strike collected", false).gameObject,
+                Make.Text("RepairCollected", root, "Repair collected", false).gameObject };
+            var powers = Make.Add<PowerGenerator>("PowerGenerator", root);
+            powers.dumy = Make.Obj("DropPoint", root).transform;
             powers.player = gm.Rtc_Tank.transform;
-            powers.Power1Parent = Play.Build.Obj("RepairPool", powers.transform).transform;
-            powers.Power2Parent = Play.Build.Obj("StrikePool", powers.transform).transform;
-            powers.SmokeBoxParent = Play.Build.Obj("CratePool", powers.transform).transform;
+            powers.Power1Parent = Make.Obj("RepairPool", powers.transform).transform;
+            powers.Power2Parent = Make.Obj("StrikePool", powers.transform).transform;
+            powers.SmokeBoxParent = Make.Obj("CratePool", powers.transform).transform;
             for (int i = 1; i <= System.Math.Max(count, 1); i++)
             {
                 Pickup("Repair" + i, "powerHealth", powers.Power1Parent, gm, powers, banners).SetActive(false);
@@ -58,50 +59,50 @@ namespace Play
                 Pickup("SupplyStrike" + i, "powerAirStrike", root, gm, powers, banners).transform.position = at + new Vector3(0, 0, 15);
 
             // The air strike: a pool of missiles dropped on the aimed enemy.
-            var strike = Play.Build.Add<MissileAttack>("MissileAttack", root);
-            strike.MissileParent = Play.Build.Obj("Missiles", strike.transform).transform;
+            var strike = Make.Add<MissileAttack>("MissileAttack", root);
+            strike.MissileParent = Make.Obj("Missiles", strike.transform).transform;
             for (int i = 1; i <= 3; i++) Missile("Missile" + i, strike.MissileParent);
 
             if (count == 0) return;
 
             // The enemy shell, copied for each shot.
-            GameObject shell = Engine.Prefab(Play.Build.Obj("EnemyShell"));
+            GameObject shell = Engine.Prefab(Make.Obj("EnemyShell"));
             shell.AddComponent<Rigidbody>().useGravity = false;
-            Play.Build.Sphere(shell, 0.5f, true);
-            shell.AddComponent<MeshRenderer>().material = Play.Build.Material("shell");
-            shell.AddComponent<EbulletExplusion>().explosioneffect = Play.Build.Obj("ShellBlast", shell.transform, false);
+            Make.Sphere(shell, 0.5f, true);
+            shell.AddComponent<MeshRenderer>().material = Make.Material("shell");
+            shell.AddComponent<EbulletExplusion>().explosioneffect = Make.Obj("ShellBlast", shell.transform, false);
             Rigidbody projectile = shell.GetComponent<Rigidbody>();
             // A spent shell lying in the scene: EbulletExplusion.instance from the start, which
             // the level-12 countdown's fail calls.
-            GameObject spent = Play.Build.Obj("SpentShell", at, root);
-            spent.AddComponent<EbulletExplusion>().explosioneffect = Play.Build.Obj("SpentShellBlast", spent.transform, false);
+            GameObject spent = Make.Obj("SpentShell", at, root);
+            spent.AddComponent<EbulletExplusion>().explosioneffect = Make.Obj("SpentShellBlast", spent.transform, false);
 
             // A wall 24 short of the second enemy's spot: cover for a player 14 behind it.
-            GameObject wall = Play.Build.Obj("Wall", at + new Vector3(80, 0, 76), root);
+            GameObject wall = Make.Obj("Wall", at + new Vector3(80, 0, 76), root);
             wall.tag = "OB";
             wall.AddComponent<BoxCollider>().size = new Vector3(12, 8, 2);
-            wall.AddComponent<MeshRenderer>().material = Play.Build.Material("wall");
+            wall.AddComponent<MeshRenderer>().material = Make.Material("wall");
 
             if (gunLevels.Contains(level))
             {
                 // The air-defence gun, away to the left; its range lets the aim ray through (layer 8).
-                GameObject gun = Play.Build.Obj("AirGun", at + new Vector3(-120, 0, 40), root);
+                GameObject gun = Make.Obj("AirGun", at + new Vector3(-120, 0, 40), root);
                 gun.layer = 8;
-                Play.Build.Sphere(gun, 45f, true);
+                Make.Sphere(gun, 45f, true);
                 gun.AddComponent<AudioSource>();
                 var shooting = gun.AddComponent<AircraftGunShooting>();
-                shooting.smoke = Play.Build.Obj("AirGunSmoke", gun.transform, false);
-                shooting.Bullet_Fire_Pos = Play.Build.Obj("AirGunMuzzle", gun.transform).transform;
+                shooting.smoke = Make.Obj("AirGunSmoke", gun.transform, false);
+                shooting.Bullet_Fire_Pos = Make.Obj("AirGunMuzzle", gun.transform).transform;
                 shooting.Bullet_Fire_Pos.localPosition = new Vector3(0, 0, 3);
                 shooting.projectile = projectile;
             }
 
             // The enemies, their Complete root counting them; Manager starts the victory.
-            GameObject group = Play.Build.Obj("Enemies", at, root);
+            GameObject group = Make.Obj("Enemies", at, root);
             group.layer = 8;
             var complete = group.AddComponent<Complete>();
             complete.Manager = gm.gameObject;
-            Material dying = Play.Build.Material("dying");
+            Material dying = Make.Material("dying");
             GameObject Unit(int n, Vector3 spot, bool active = true)
                 => Enemy("Enemy" + n, group.transform, at + spot, projectile, dying, powers, active);
 
@@ -121,14 +122,14 @@ namespace Play
                 int first = level == 9 ? 0 : 6;
                 shown = Enumerable.Range(0, first).Select(i => Unit(i + 1, spots[i])).ToArray();
                 complete.EnemyIndex = Enumerable.Range(first, count - first).Select(i => Unit(i + 1, spots[i], false)).ToArray();
-                SphereCollider start = Play.Build.Sphere(group, 15f, true);
+                SphereCollider start = Make.Sphere(group, 15f, true);
                 start.center = new Vector3(0, 0, 40);
                 if (level == 9)
                 {
                     // Level 9's victory hides the escort warning as level 6's does: its
                     // ConveyControl holds one, with no zone to leave.
-                    Play.Build.Add<ConveyControl>("ConvoyControl", root).WarningTxt =
-                        Play.Build.Text("ConvoyWarning", root, "Stay with the convoy!", false).gameObject;
+                    Make.Add<ConveyControl>("ConvoyControl", root).WarningTxt =
+                        Make.Text("ConvoyWarning", root, "Stay with the convoy!", false).gameObject;
                 }
             }
             else if (level == 7)
@@ -136,12 +137,12 @@ namespace Play
                 // The castle: two more tanks inside it show when four are left; then the flag.
                 shown = Enumerable.Range(0, 6).Select(i => Unit(i + 1, spots[i])).ToArray();
                 complete.insideCastleEnemy = new[] { Unit(7, new Vector3(-30, 0, 130), false), Unit(8, new Vector3(30, 0, 130), false) };
-                complete.CameraForFlagAnimation = Play.Build.Obj("FlagCamera", root, false);
+                complete.CameraForFlagAnimation = Make.Obj("FlagCamera", root, false);
                 complete.CameraForFlagAnimation.AddComponent<Camera>();
-                complete.flagPirated = new[] { Play.Build.Obj("PirateFlag", root), Play.Build.Obj("PirateFlagLowered", root, false) };
-                Play.Build.Animation(complete.flagPirated[1], "lower").enabled = false;
-                complete.flagvictory = Play.Build.Obj("VictoryFlag", root, false);
-                Play.Build.Animation(complete.flagvictory, "raise").enabled = false;
+                complete.flagPirated = new[] { Make.Obj("PirateFlag", root), Make.Obj("PirateFlagLowered", root, false) };
+                Make.Animation(complete.flagPirated[1], "lower").enabled = false;
+                complete.flagvictory = Make.Obj("VictoryFlag", root, false);
+                Make.Animation(complete.flagvictory, "raise").enabled = false;
             }
             else
                 shown = Enumerable.Range(0, count).Select(i => Unit(i + 1, spots[i])).ToArray();
@@ -152,27 +153,27 @@ namespace Play
         /// it (health, gun, range) and the tank's parts (hull "E1" collider, tracks, gun).</summary>
         static GameObject Enemy(string name, Transform group, Vector3 at, Rigidbody projectile, Material dying, PowerGenerator powers, bool active)
         {
-            GameObject unit = Play.Build.Obj(name, at, group, active);
+            GameObject unit = Make.Obj(name, at, group, active);
             NavMeshAgent agent = unit.AddComponent<NavMeshAgent>();
             agent.speed = 4f;
             agent.stoppingDistance = 20f;
             unit.AddComponent<navmeshagent>();
             unit.AddComponent<Outline>().enabled = false;
 
-            GameObject tank = Play.Build.Obj(name + "Tank", unit.transform);
+            GameObject tank = Make.Obj(name + "Tank", unit.transform);
             tank.layer = 8;
             tank.AddComponent<ProAboveDisplay>();
-            Play.Build.Sphere(tank, Range, true);
+            Make.Sphere(tank, Range, true);
             var health = tank.AddComponent<E1health>();
             var shooting = tank.AddComponent<EnemyShooting>();
 
-            Play.Build.Sphere(Part(name + "Hull", tank), 3f, false, "E1");
+            Make.Sphere(Part(name + "Hull", tank), 3f, false, "E1");
             foreach (string track in new[] { "TrackL", "TrackR" })
                 Part(name + track, tank).AddComponent<movingTankChain>().agent = agent;
             GameObject gun = Part(name + "Gun", tank);
-            shooting.Bullet_Fire_Pos = Play.Build.Obj(name + "Muzzle", gun.transform).transform;
+            shooting.Bullet_Fire_Pos = Make.Obj(name + "Muzzle", gun.transform).transform;
             shooting.Bullet_Fire_Pos.localPosition = new Vector3(0, 0, 4);
-            shooting.smoke = Play.Build.Obj(name + "Smoke", gun.transform, false);
+            shooting.smoke = Make.Obj(name + "Smoke", gun.transform, false);
             shooting.projectile = projectile;
 
             health.e1health = 1f;
@@ -180,7 +181,7 @@ namespace Play
             health.E_ParentTank = unit;
             health.powerGen = powers.gameObject;
             health.dyingMat = dying;
-            health.skullEnemy = Play.Build.Obj(name + "Skull", unit.transform, false);
+            health.skullEnemy = Make.Obj(name + "Skull", unit.transform, false);
             health.skullEnemy.transform.localPosition = new Vector3(0, 6, 0);
             health.skullEnemy.AddComponent<DOTweenAnimation>();
             return unit;
@@ -189,18 +190,18 @@ namespace Play
         /// <summary>A visible part of a tank.</summary>
         static GameObject Part(string name, GameObject tank)
         {
-            GameObject part = Play.Build.Obj(name, tank.transform);
-            part.AddComponent<MeshRenderer>().material = Play.Build.Material("enemyTank");
+            GameObject part = Make.Obj(name, tank.transform);
+            part.AddComponent<MeshRenderer>().material = Make.Material("enemyTank");
             return part;
         }
 
         /// <summary>A pickup the player collects by driving over it.</summary>
         static GameObject Pickup(string name, string tag, Transform parent, GameManager gm, PowerGenerator powers, GameObject[] banners)
         {
-            GameObject pickup = Play.Build.Obj(name, parent);
+            GameObject pickup = Make.Obj(name, parent);
             pickup.layer = 8;
-            Play.Build.Sphere(pickup, 2.5f, true, tag);
-            pickup.AddComponent<MeshRenderer>().material = Play.Build.Material(tag);
+            Make.Sphere(pickup, 2.5f, true, tag);
+            pickup.AddComponent<MeshRenderer>().material = Make.Material(tag);
             pickup.AddComponent<DOTweenAnimation>();
             pickup.AddComponent<MiniMapComponent>();
             var up = pickup.AddComponent<PowerUps>();
@@ -214,48 +215,48 @@ namespace Play
         /// <summary>A crate that falls by parachute: [0] landed, [1] canopy, [2] where its pickup rides.</summary>
         static void Crate(string name, Transform pool)
         {
-            GameObject crate = Play.Build.Obj(name, pool, false);
+            GameObject crate = Make.Obj(name, pool, false);
             crate.tag = "Parachute";
             crate.AddComponent<Rigidbody>().isKinematic = true;
             crate.AddComponent<parachute>();
-            Play.Build.Obj(name + "Landed", crate.transform, false).AddComponent<MeshRenderer>();
-            Play.Build.Obj(name + "Canopy", crate.transform, false).AddComponent<MeshRenderer>();
-            Play.Build.Obj(name + "Load", crate.transform).transform.localPosition = new Vector3(0, 1, 0);
+            Make.Obj(name + "Landed", crate.transform, false).AddComponent<MeshRenderer>();
+            Make.Obj(name + "Canopy", crate.transform, false).AddComponent<MeshRenderer>();
+            Make.Obj(name + "Load", crate.transform).transform.localPosition = new Vector3(0, 1, 0);
         }
 
         /// <summary>A missile: it kills the "E1" it falls on, with its blasts and trail.</summary>
         static void Missile(string name, Transform pool)
         {
-            GameObject missile = Play.Build.Obj(name, pool, false);
+            GameObject missile = Make.Obj(name, pool, false);
             missile.AddComponent<Rigidbody>().useGravity = false;
-            Play.Build.Sphere(missile, 1f, true);
-            missile.AddComponent<MeshRenderer>().material = Play.Build.Material("missile");
+            Make.Sphere(missile, 1f, true);
+            missile.AddComponent<MeshRenderer>().material = Make.Material("missile");
             missile.AddComponent<AudioSource>();
             var blast = missile.AddComponent<Misile_explosion>();
-            blast.explosioneffect = Play.Build.Objs(name + "Blast", 3, missile.transform);
-            blast.smoke = Play.Build.Obj(name + "Trail", missile.transform);
+            blast.explosioneffect = Make.Objs(name + "Blast", 3, missile.transform);
+            blast.smoke = Make.Obj(name + "Trail", missile.transform);
         }
 
         /// <summary>Level 6: the convoy, its zone (60 wide, 40 behind the start to 160 ahead), the end
         /// zone 140 ahead, and a zone round the start for each ambush tank, reaching 20, 45, 70, 95 ahead.</summary>
         static void Escort(Transform root, Vector3 at, GameObject[] ambush)
         {
-            GameObject convoy = Play.Build.Obj("Convoy", at + new Vector3(10, 0, 0), root);
+            GameObject convoy = Make.Obj("Convoy", at + new Vector3(10, 0, 0), root);
             convoy.AddComponent<Rigidbody>().isKinematic = true;
-            Play.Build.Sphere(convoy, 3f, false, "convey");
+            Make.Sphere(convoy, 3f, false, "convey");
             NavMeshAgent drive = convoy.AddComponent<NavMeshAgent>();
             drive.speed = 2.5f;
             drive.SetDestination(at + new Vector3(10, 0, 140));
-            GameObject lead = Play.Build.Obj("ConvoyTruck1", convoy.transform);
+            GameObject lead = Make.Obj("ConvoyTruck1", convoy.transform);
             lead.transform.localPosition = new Vector3(0, 0, 4);
             lead.AddComponent<MeshRenderer>();
             lead.AddComponent<AudioSource>();
-            Play.Build.Obj("ConvoyTruck2", convoy.transform).AddComponent<MeshRenderer>();
+            Make.Obj("ConvoyTruck2", convoy.transform).AddComponent<MeshRenderer>();
 
             GameObject zone = Zone("ConvoyZone", root, at + new Vector3(0, 0, 60), new Vector3(60, 20, 200));
             zone.AddComponent<AudioSource>().enabled = false;
             var control = zone.AddComponent<ConveyControl>();
-            control.WarningTxt = Play.Build.Text("ConvoyWarning", root, "Stay with the convoy!", false).gameObject;
+            control.WarningTxt = Make.Text("ConvoyWarning", root, "Stay with the convoy!", false).gameObject;
             control.conveyFisrtcar = lead;
 
             Zone("ConvoyDestination", root, at + new Vector3(10, 0, 140), new Vector3(20, 20, 20)).AddComponent<ConveyCompleteLevel>();
@@ -266,7 +267,7 @@ namespace Play
         /// <summary>A trigger box the aim ray passes through (layer 8).</summary>
         static GameObject Zone(string name, Transform parent, Vector3 at, Vector3 size)
         {
-            GameObject go = Play.Build.Obj(name, at, parent);
+            GameObject go = Make.Obj(name, at, parent);
             go.layer = 8;
             BoxCollider box = go.AddComponent<BoxCollider>();
             box.size = size;

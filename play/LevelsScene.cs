@@ -9,6 +9,7 @@ using DG.Tweening;
 using StandIn;
 using UnityEngine;
 using UnityEngine.UI;
+using Make = Play.Build;
 
 namespace Play
 {
@@ -29,30 +30,30 @@ namespace Play
 
             // Kept from "Main"; made here for a scene started directly (Awake drops a duplicate;
             // the achievements, which have no such check, only when none is kept).
-            GameObject music = Play.Build.Obj("BGMusic");
+            GameObject music = Make.Obj("BGMusic");
             music.AddComponent<AudioSource>().loop = true;
             music.AddComponent<BGMusicScript>();
-            Play.Build.Add<Ads_Manager>("AdsManager");
-            if (AchievementsScript.instance == null) Play.Build.Add<AchievementsScript>("Achievements");
-            Play.Build.Sounds();
+            Make.Add<Ads_Manager>("AdsManager");
+            if (AchievementsScript.instance == null) Make.Add<AchievementsScript>("Achievements");
+            Make.Sounds();
 
-            var gm = Play.Build.Add<GameManager>("GameManager");
+            var gm = Make.Add<GameManager>("GameManager");
 
             // World: environments, light, skies, spawn points and the level roots.
-            gm.Environments = Play.Build.Objs("Environment", 3);
-            gm.directional_intensity = gm.DirectionalLight = Play.Build.Add<Light>("DirectionalLight");
-            gm.Skyboxes = Play.Build.Materials("Skybox", 3);
-            gm.skidMat = Play.Build.Materials("SkidMat", 3);
-            Transform spawns = Play.Build.Obj("SpawnPoints").transform;
-            gm.levelpos = Enumerable.Range(1, LevelCount).Select(n => Play.Build.Obj("Spawn" + n, Spawn(n), spawns)).ToArray();
-            Transform world = Play.Build.Obj("Levels").transform;
-            gm.levels = Enumerable.Range(0, LevelCount + 1).Select(n => Play.Build.Obj("Level" + n, world, false)).ToArray();
-            gm.Map = Play.Build.Obj("MiniMap");
+            gm.Environments = Make.Objs("Environment", 3);
+            gm.directional_intensity = gm.DirectionalLight = Make.Add<Light>("DirectionalLight");
+            gm.Skyboxes = Make.Materials("Skybox", 3);
+            gm.skidMat = Make.Materials("SkidMat", 3);
+            Transform spawns = Make.Obj("SpawnPoints").transform;
+            gm.levelpos = Enumerable.Range(1, LevelCount).Select(n => Make.Obj("Spawn" + n, Spawn(n), spawns)).ToArray();
+            Transform world = Make.Obj("Levels").transform;
+            gm.levels = Enumerable.Range(0, LevelCount + 1).Select(n => Make.Obj("Level" + n, world, false)).ToArray();
+            gm.Map = Make.Obj("MiniMap");
             gm.Enemies = new GameObject[0];
 
             Tank(gm);
             Ui(gm);
-            var funcs = Play.Build.Add<LevelsFunctions>("LevelsFunctions");
+            var funcs = Make.Add<LevelsFunctions>("LevelsFunctions");
             for (int n = 1; n <= LevelCount; n++) Level(gm, n);
             Tutorial(gm, funcs);
 
@@ -67,20 +68,20 @@ namespace Play
         /// <summary>The player's tank: body, hull, meshes, flags, fire, skid marks, and the camera on its shake pivot.</summary>
         static void Tank(GameManager gm)
         {
-            GameObject tank = Play.Build.Obj("PlayerTank");
+            GameObject tank = Make.Obj("PlayerTank");
             tank.AddComponent<Rigidbody>();
             tank.AddComponent<RTC_TankController>();
             gm.Rtc_Tank = tank;
-            GameObject body = Play.Build.Obj("PlayerBody", tank.transform);
+            GameObject body = Make.Obj("PlayerBody", tank.transform);
             body.layer = 8;
-            Play.Build.Sphere(body, 2f, false, "Player");
+            Make.Sphere(body, 2f, false, "Player");
             body.AddComponent<analyticsConditions>();
-            GameObject hull = Play.Build.Obj("PlayerHull", tank.transform);
+            GameObject hull = Make.Obj("PlayerHull", tank.transform);
             hull.layer = 8;
-            Play.Build.Sphere(hull, 2f, false, "Ptank");
+            Make.Sphere(hull, 2f, false, "Ptank");
 
-            GameObject[] meshes = { Play.Build.Obj("TankBody", tank.transform), Play.Build.Obj("TankTurret", tank.transform),
-                Play.Build.Obj("TrackLeft", tank.transform), Play.Build.Obj("TrackRight", tank.transform) };
+            GameObject[] meshes = { Make.Obj("TankBody", tank.transform), Make.Obj("TankTurret", tank.transform),
+                Make.Obj("TrackLeft", tank.transform), Make.Obj("TrackRight", tank.transform) };
             for (int i = 0; i < 2; i++)
             {
                 meshes[i].AddComponent<MeshRenderer>();
@@ -88,20 +89,20 @@ namespace Play
             }
             for (int i = 2; i < 4; i++) meshes[i].AddComponent<SkinnedMeshRenderer>();
             gm.OriginalMeshes = meshes;
-            gm.AllTyresMeshes = Play.Build.Objs("Tyre", 4, tank.transform, true);
+            gm.AllTyresMeshes = Make.Objs("Tyre", 4, tank.transform, true);
             foreach (GameObject tyre in gm.AllTyresMeshes) tyre.AddComponent<MeshRenderer>();
-            gm.skidMarks = Play.Build.Objs("SkidMark", 2, tank.transform, true);
+            gm.skidMarks = Make.Objs("SkidMark", 2, tank.transform, true);
             foreach (GameObject mark in gm.skidMarks) mark.AddComponent<MeshRenderer>();
             gm.MeshesToBeChanged = Enumerable.Range(0, 14).Select(i => new Mesh { name = (i % 2 == 0 ? "TankBody" : "TankTurret") + "Mesh" + i / 2 }).ToArray();
-            gm.TankMats = Play.Build.Materials("TankMat", 10);
-            gm.flags = Play.Build.Objs("Flag", 3, tank.transform);
-            gm.fireOnTank = Play.Build.Obj("FireOnTank", tank.transform, false);
-            Play.Build.Obj("TankFlames", gm.fireOnTank.transform, false);
+            gm.TankMats = Make.Materials("TankMat", 10);
+            gm.flags = Make.Objs("Flag", 3, tank.transform);
+            gm.fireOnTank = Make.Obj("FireOnTank", tank.transform, false);
+            Make.Obj("TankFlames", gm.fireOnTank.transform, false);
 
             // The player's camera, behind and above the tank; aiming turns it (HighlightEnemy's ray).
-            gm.pivot_CamShake = Play.Build.Obj("CameraPivot", tank.transform);
-            Play.Build.Animation(gm.pivot_CamShake, "shakeCam");
-            GameObject cam = Play.Build.Obj("PlayerCamera", gm.pivot_CamShake.transform);
+            gm.pivot_CamShake = Make.Obj("CameraPivot", tank.transform);
+            Make.Animation(gm.pivot_CamShake, "shakeCam");
+            GameObject cam = Make.Obj("PlayerCamera", gm.pivot_CamShake.transform);
             cam.transform.localPosition = new Vector3(0, 3, -8);
             cam.tag = "MainCamera";
             cam.AddComponent<Camera>().fieldOfView = 30f;
@@ -109,66 +110,66 @@ namespace Play
             cam.AddComponent<PinchZoom>();
             gm.RtcCamera = cam;
 
-            gm.failCamera = Play.Build.Obj("FailCamera", tank.transform, false);
+            gm.failCamera = Make.Obj("FailCamera", tank.transform, false);
             gm.failCamera.transform.localPosition = new Vector3(12, 9, 12);
             gm.failCamera.AddComponent<Camera>();
             gm.failCamera.AddComponent<cameraFailRotation>().target = tank.transform;
-            gm.victory_Camera = Play.Build.Obj("VictoryCamera", tank.transform, false);
+            gm.victory_Camera = Make.Obj("VictoryCamera", tank.transform, false);
             gm.victory_Camera.transform.localPosition = new Vector3(0, 15, 25);
             gm.victory_Camera.AddComponent<Camera>();
-            gm.victoriaJets = Play.Build.Obj("VictoryJets", null, false);
+            gm.victoriaJets = Make.Obj("VictoryJets", null, false);
         }
 
         /// <summary>The canvas: HUD, controls, boards, loading screens, game menu, fail and reward panels, hints.</summary>
         static void Ui(GameManager gm)
         {
-            Transform canvas = Play.Build.Obj("Canvas").transform;
-            gm.LoadingPannel = new[] { Play.Build.Obj("LoadingScreen", canvas, false), Play.Build.Obj("LoadingTip", canvas, false) };
+            Transform canvas = Make.Obj("Canvas").transform;
+            gm.LoadingPannel = new[] { Make.Obj("LoadingScreen", canvas, false), Make.Obj("LoadingTip", canvas, false) };
 
             // The controls the mission hides and shows; [3] is the joystick.
-            Transform hud = Play.Build.Obj("HUD", canvas).transform;
-            gm.ObjsTo_DeActive = Play.Build.Objs("Hud", 22, hud, true);
+            Transform hud = Make.Obj("HUD", canvas).transform;
+            gm.ObjsTo_DeActive = Make.Objs("Hud", 22, hud, true);
             gm.ObjsTo_DeActive[3].name = "Joystick";
             var joystick = gm.ObjsTo_DeActive[3].AddComponent<JoystickManager>();
-            joystick.joystick = Play.Build.Obj("JoystickKnob", joystick.transform);
-            gm.ObjsToActive = Play.Build.Objs("MissionItem", 16, hud);
+            joystick.joystick = Make.Obj("JoystickKnob", joystick.transform);
+            gm.ObjsToActive = Make.Objs("MissionItem", 16, hud);
             gm.ObjsToActive[14].name = "ObjectivePanel";
             gm.ObjsToActive[15].name = "TargetsPanel";
-            gm.gunRotationnBtn = Play.Build.Obj("GunRotationButton", hud);
-            gm.Powers = Play.Build.Obj("Powers", hud);
-            gm.Player_health = Play.Build.Image("HealthBar", hud);
+            gm.gunRotationnBtn = Make.Obj("GunRotationButton", hud);
+            gm.Powers = Make.Obj("Powers", hud);
+            gm.Player_health = Make.Image("HealthBar", hud);
             gm.Player_health.gameObject.AddComponent<DOTweenAnimation>();
-            gm.Player_healthMain = Play.Build.Image("HealthBarMain", hud);
-            gm.reloader = Play.Build.Image("Reloader", hud);
-            gm.reloaderMain = Play.Build.Image("ReloaderMain", hud);
-            gm.repairhealth_text = Play.Build.Text("RepairCount", gm.Powers.transform);
-            gm.airStrikes_text = Play.Build.Text("AirStrikeCount", gm.Powers.transform);
-            Play.Build.Add<Coin_board>("CoinBoard", hud).gameObject.AddComponent<Text>();
-            Play.Build.Add<Gems_Board>("GemsBoard", hud).gameObject.AddComponent<Text>();
-            gm.skull_anim = Play.Build.Obj("SkullAnim", hud, false);
+            gm.Player_healthMain = Make.Image("HealthBarMain", hud);
+            gm.reloader = Make.Image("Reloader", hud);
+            gm.reloaderMain = Make.Image("ReloaderMain", hud);
+            gm.repairhealth_text = Make.Text("RepairCount", gm.Powers.transform);
+            gm.airStrikes_text = Make.Text("AirStrikeCount", gm.Powers.transform);
+            Make.Add<Coin_board>("CoinBoard", hud).gameObject.AddComponent<Text>();
+            Make.Add<Gems_Board>("GemsBoard", hud).gameObject.AddComponent<Text>();
+            gm.skull_anim = Make.Obj("SkullAnim", hud, false);
 
             // Objective texts, shown by the level that uses them.
             Text Off(Text t) { t.enabled = false; return t; }
-            gm.LevelObjsText = new[] { Off(Play.Build.Text("ObjectiveReach", hud, "Get into position")), Off(Play.Build.Text("ObjectiveDestroy", hud, "Destroy the targets")) };
-            gm.totalObjs = Off(Play.Build.Text("TargetsTotal", gm.ObjsToActive[15].transform));
-            gm.slash = Off(Play.Build.Text("TargetsSlash", gm.ObjsToActive[15].transform, "/"));
-            gm.objsremaining = Off(Play.Build.Text("TargetsDestroyed", gm.ObjsToActive[15].transform, "0"));
-            gm.timerText = Off(Play.Build.Text("CountdownText", hud));
+            gm.LevelObjsText = new[] { Off(Make.Text("ObjectiveReach", hud, "Get into position")), Off(Make.Text("ObjectiveDestroy", hud, "Destroy the targets")) };
+            gm.totalObjs = Off(Make.Text("TargetsTotal", gm.ObjsToActive[15].transform));
+            gm.slash = Off(Make.Text("TargetsSlash", gm.ObjsToActive[15].transform, "/"));
+            gm.objsremaining = Off(Make.Text("TargetsDestroyed", gm.ObjsToActive[15].transform, "0"));
+            gm.timerText = Off(Make.Text("CountdownText", hud));
 
             // Game menu, reward, fail and hit-flash panels.
-            gm.AllPannels = new[] { "PausePanel", "RewardPanel", "FailPanel", "HitFlash" }.Select(n => Play.Build.Obj(n, canvas, false)).ToArray();
+            gm.AllPannels = new[] { "PausePanel", "RewardPanel", "FailPanel", "HitFlash" }.Select(n => Make.Obj(n, canvas, false)).ToArray();
             gm.PausePannel = gm.AllPannels[0];
-            gm.victory_text = Play.Build.Obj("VictoryBanner", canvas, false);
-            gm.internetConnectivityPannel = Play.Build.Obj("NoInternetPanel", canvas, false);
+            gm.victory_text = Make.Obj("VictoryBanner", canvas, false);
+            gm.internetConnectivityPannel = Make.Obj("NoInternetPanel", canvas, false);
             Transform reward = gm.AllPannels[1].transform;
             gm.MissionCompletionReward_Panel = new[] { "BaseRow", "UnitsRow", "HealthRow", "BonusRow", "DoubleCoinsPanel" }
-                .Select(n => Play.Build.Obj(n, reward, false)).ToArray();
+                .Select(n => Make.Obj(n, reward, false)).ToArray();
             string[] rows = { "Base", "Units", "Health", "Bonus", "Total" };
-            gm.MissionCompletionReward = rows.Select((n, i) => Play.Build.Text(n + "Reward", i < 4 ? gm.MissionCompletionReward_Panel[i].transform : reward)).ToArray();
-            gm.MissionCompleteCoinAnim = rows.Select((n, i) => Play.Build.Image(n + "Coin", i < 4 ? gm.MissionCompletionReward_Panel[i].transform : reward)).ToArray();
+            gm.MissionCompletionReward = rows.Select((n, i) => Make.Text(n + "Reward", i < 4 ? gm.MissionCompletionReward_Panel[i].transform : reward)).ToArray();
+            gm.MissionCompleteCoinAnim = rows.Select((n, i) => Make.Image(n + "Coin", i < 4 ? gm.MissionCompletionReward_Panel[i].transform : reward)).ToArray();
             foreach (Component c in gm.MissionCompletionReward.Cast<Component>().Concat(gm.MissionCompleteCoinAnim)) c.gameObject.AddComponent<DOTweenAnimation>();
-            gm.animCoins = Play.Build.Objs("AnimCoin", 5, reward);
-            gm.GamePlay_MainTut = new[] { Play.Build.Obj("HangarTutorialPrompt", reward, false) };
+            gm.animCoins = Make.Objs("AnimCoin", 5, reward);
+            gm.GamePlay_MainTut = new[] { Make.Obj("HangarTutorialPrompt", reward, false) };
         }
 
         /// <summary>A level's root: its spawn point is set on GameManager; here its triggers, hints and cut-scenes.</summary>
@@ -179,13 +180,13 @@ namespace Play
 
             // The briefing, shown once the level has loaded.
             Text briefing = Hint("L" + n + "_Briefing", root, "Mission " + n);
-            var start = Play.Build.Add<LevelStarter>("L" + n + "_Start", root);
+            var start = Make.Add<LevelStarter>("L" + n + "_Start", root);
             start.deactivator = start.activator = start.deactivatorDelayed = start.deactivatorOnTrig = start.activatorOnTrig = new GameObject[0];
             start.activatorDelayed = new[] { briefing.gameObject };
             start.timeOfStartdelay = briefingDelay[n];
 
             // The edge of the level's ground: its wall shows while the player is at it.
-            GameObject wall = Play.Build.Obj("L" + n + "_Boundary", at + new Vector3(0, 0, 150), root);
+            GameObject wall = Make.Obj("L" + n + "_Boundary", at + new Vector3(0, 0, 150), root);
             wall.layer = 8;
             wall.AddComponent<MeshRenderer>().enabled = false;
             wall.AddComponent<BoxCollider>().size = new Vector3(300, 20, 4);
@@ -195,7 +196,7 @@ namespace Play
             if (n == 1)
             {
                 // The demo flight, and the position to reach: it ends the mission and holds the tank.
-                gm.demoPlanes = Play.Build.Objs("DemoPlane", 2, root);
+                gm.demoPlanes = Make.Objs("DemoPlane", 2, root);
                 LevelStarter goal = Trigger<LevelStarter>("L1_Destination", root, at + new Vector3(60, 0, -15));
                 goal.colliderTag = "Player";
                 goal.islast = goal.shouldStopTrig = goal.shouldselfDest = true;
@@ -213,20 +214,20 @@ namespace Play
                     Zone("L2_Check2", root, at + new Vector3(0, 0, 55)).tag = "check2";
                     info.infoL2 = new[] { Hint("Hint_Aim", root, "Aim at the tank").gameObject };
                     info.infoL2B = new[] { Hint("Hint_SecondEnemy", root, "Another tank ahead").gameObject };
-                    info.EnemyL2 = info.EnemyL2B = Play.Build.Obj("L2_SecondWave", root, false);
+                    info.EnemyL2 = info.EnemyL2B = Make.Obj("L2_SecondWave", root, false);
                 }
                 else
                 {
                     Zone("L3_Check3", root, at + new Vector3(0, 0, 40)).tag = "check3";
                     info.infoL3 = new[] { Hint("Hint_Pickup", root, "Drive over the pickup").gameObject };
-                    info.EnemyL3 = Play.Build.Obj("L3_LastWave", root, false);
+                    info.EnemyL3 = Make.Obj("L3_LastWave", root, false);
                 }
             }
             if (n == 4)
             {
                 // An ambush zone: its marker shows after the loading, entering it warns.
                 var ambush = Trigger<activatorDeactivator>("L4_Ambush", root, at + new Vector3(0, 0, 50));
-                GameObject marker = Play.Build.Obj("L4_Marker", root, false);
+                GameObject marker = Make.Obj("L4_Marker", root, false);
                 ambush.colliderTag = "Player";
                 ambush.activator = new[] { marker };
                 ambush.deactivator = new GameObject[0];
@@ -237,15 +238,15 @@ namespace Play
             if (n == 8)
             {
                 // The cut-scene: its camera and the convoy rolling on its tracks and wheels.
-                GameObject cam = Play.Build.Obj("L8_CutsceneCamera", root, false);
+                GameObject cam = Make.Obj("L8_CutsceneCamera", root, false);
                 cam.AddComponent<Camera>();
-                GameObject convoy = Play.Build.Obj("L8_Convoy", root, false);
+                GameObject convoy = Make.Obj("L8_Convoy", root, false);
                 var chain = convoy.AddComponent<MoveChain_L8_Anim>();
-                chain.agent = Play.Build.Obj("L8_ConvoyTracks", convoy.transform);
-                chain.agent.AddComponent<MeshRenderer>().material = Play.Build.Material("TrackMat");
-                foreach (GameObject wheel in Play.Build.Objs("L8_ConvoyWheel", 2, convoy.transform, true))
+                chain.agent = Make.Obj("L8_ConvoyTracks", convoy.transform);
+                chain.agent.AddComponent<MeshRenderer>().material = Make.Material("TrackMat");
+                foreach (GameObject wheel in Make.Objs("L8_ConvoyWheel", 2, convoy.transform, true))
                 {
-                    Play.Build.Animation(wheel, "roll").enabled = false;
+                    Make.Animation(wheel, "roll").enabled = false;
                     wheel.AddComponent<movingWheels>();
                 }
                 gm.objs_L8_animation = new[] { cam, convoy };
@@ -264,10 +265,10 @@ namespace Play
             if (n == 12)
             {
                 // The cut-scene ([0] camera, [1] the reinforcements, 5 by 5) and what stays after it.
-                GameObject[] scene = { Play.Build.Obj("L12_CutsceneCamera", root, false), Play.Build.Obj("L12_Reinforcements", root, false),
-                    Play.Build.Obj("L12_Jets", root, false), Play.Build.Obj("L12_CountdownPanel", root, false), Play.Build.Obj("L12_HoldTheLine", root, false) };
+                GameObject[] scene = { Make.Obj("L12_CutsceneCamera", root, false), Make.Obj("L12_Reinforcements", root, false),
+                    Make.Obj("L12_Jets", root, false), Make.Obj("L12_CountdownPanel", root, false), Make.Obj("L12_HoldTheLine", root, false) };
                 scene[0].AddComponent<Camera>();
-                GameObject tank = Engine.Prefab(Play.Build.Obj("ReinforcementTank"));
+                GameObject tank = Engine.Prefab(Make.Obj("ReinforcementTank"));
                 tank.AddComponent<MeshRenderer>();
                 scene[1].AddComponent<Instantiation>().tank = tank;
                 gm.objs_L12_animation = scene;
@@ -283,7 +284,7 @@ namespace Play
             GameObject repair = Hint("Hint_Repair", funcs.transform, "Repair your tank").gameObject;
             // [1]: aiming on level 2 (HighlightEnemy) or the repair drop on level 3; [3]: level 2's last
             // enemy (E1health); [0]: level 3's air-strike drop (PowerGenerator).
-            funcs.levelFunc = Play.Build.Objs("LevelFunc", 4, funcs.transform);
+            funcs.levelFunc = Make.Objs("LevelFunc", 4, funcs.transform);
             Step(funcs.levelFunc[1], 0.5f, new[] { fire }, info.infoL2);
             Step(funcs.levelFunc[3], 1f, new[] { strike }, new[] { fire });
             // Level 3, last enemy: [0] shows, [1..3] hide.
@@ -305,7 +306,7 @@ namespace Play
         /// <summary>A hidden hint text that pops in (DOTweenAnimation) when shown.</summary>
         static Text Hint(string name, Transform parent, string text)
         {
-            Text t = Play.Build.Text(name, parent, text, false);
+            Text t = Make.Text(name, parent, text, false);
             t.gameObject.AddComponent<DOTweenAnimation>();
             return t;
         }
@@ -313,7 +314,7 @@ namespace Play
         /// <summary>A trigger zone 10 units wide, which the aim ray passes through (layer 8).</summary>
         static GameObject Zone(string name, Transform parent, Vector3 at)
         {
-            GameObject go = Play.Build.Obj(name, at, parent);
+            GameObject go = Make.Obj(name, at, parent);
             go.layer = 8;
             BoxCollider box = go.AddComponent<BoxCollider>();
             box.size = new Vector3(10, 10, 10);
@@ -322,6 +323,5 @@ namespace Play
         }
 
         static T Trigger<T>(string name, Transform parent, Vector3 at) where T : Component => Zone(name, parent, at).AddComponent<T>();
-
     }
 }
