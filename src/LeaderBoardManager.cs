@@ -20,27 +20,24 @@ public class LeaderBoardManager : MonoBehaviour
 
     public void showLeaderboard()
     {
-        if (Social.localUser.authenticated)
-        {
-            Social.ShowLeaderboardUI();
-            return;
-        }
-        Social.localUser.Authenticate(success =>
-        {
-            if (success) Social.ShowLeaderboardUI();
-        });
+        show(Social.ShowLeaderboardUI);
     }
 
     public void showAchievement()
     {
+        show(Social.ShowAchievementsUI);
+    }
+
+    void show(System.Action screen)
+    {
         if (Social.localUser.authenticated)
         {
-            Social.ShowAchievementsUI();
+            screen();
             return;
         }
         Social.localUser.Authenticate(success =>
         {
-            if (success) Social.ShowAchievementsUI();
+            if (success) screen();
         });
     }
 }

@@ -15,7 +15,7 @@ namespace UnityEngine.UI
         }
         protected void Show(string what, string value)
         {
-            if (Engine.Awake) Trace.Line(what + ": " + name + " = " + value);
+            Trace.Line(what + ": " + name + " = " + value);
         }
         protected override void OnEnabledChanged() => Show("graphic", enabled ? "on" : "off");
     }

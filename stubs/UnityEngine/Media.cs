@@ -41,7 +41,7 @@ namespace UnityEngine
             return true;
         }
         public bool Play() { Trace.Line("animation played: " + name); return true; }
-        protected override void OnEnabledChanged() { if (Engine.Awake) Trace.Line("animation " + (enabled ? "on: " : "off: ") + name); }
+        protected override void OnEnabledChanged() => Trace.Line("animation " + (enabled ? "on: " : "off: ") + name);
     }
 
     public class Texture : Object { }
@@ -77,7 +77,7 @@ namespace UnityEngine
         public Material material
         {
             get => mat;
-            set { if (mat != value && value != null && Engine.Awake) Trace.Line("material: " + name + " " + value.name); mat = value; }
+            set { if (mat != value && value != null) Trace.Line("material: " + name + " " + value.name); mat = value; }
         }
         public Material sharedMaterial { get => mat; set => mat = value; }
     }
@@ -91,7 +91,7 @@ namespace UnityEngine
         public Mesh mesh
         {
             get => m;
-            set { if (m != value && value != null && Engine.Awake) Trace.Line("mesh: " + name + " " + value.name); m = value; }
+            set { if (m != value && value != null) Trace.Line("mesh: " + name + " " + value.name); m = value; }
         }
     }
 

@@ -136,7 +136,7 @@ namespace UnityEngine
             if (active == value) return;
             bool was = activeInHierarchy;
             active = value;
-            if (Engine.Awake) Trace.Line((value ? "shown: " : "hidden: ") + name);
+            Trace.Line((value ? "shown: " : "hidden: ") + name);
             if (was && !activeInHierarchy) Engine.Deactivated(this);
             if (!was && activeInHierarchy && Engine.Awake) Engine.Wake(this);
         }
