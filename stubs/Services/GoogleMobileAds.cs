@@ -14,7 +14,7 @@ namespace GoogleMobileAds.Api
         }
     }
 
-    public enum AdPosition { Top, Bottom }
+    public enum AdPosition { Top }
 
     public class AdSize
     {

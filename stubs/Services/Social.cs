@@ -47,13 +47,6 @@ namespace UnityEngine
             callback?.Invoke(ok);
         }
 
-        public static void ReportScore(long score, string board, System.Action<bool> callback)
-        {
-            bool ok = user.authenticated;
-            if (ok) Trace.Line("social: score " + board + " " + score);
-            callback?.Invoke(ok);
-        }
-
         public static void ShowLeaderboardUI() => Trace.Line("social: leaderboard screen shown");
         public static void ShowAchievementsUI() => Trace.Line("social: achievements screen shown");
     }

@@ -59,7 +59,6 @@ namespace UnityEngine.UI
     public class ScrollRect : Behaviour
     {
         public float horizontalNormalizedPosition;
-        public float verticalNormalizedPosition;
     }
 
     public class Slider : Behaviour

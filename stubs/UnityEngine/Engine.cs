@@ -42,7 +42,6 @@ namespace StandIn
         public static string SceneName { get; private set; }
         public static int SceneIndex => sceneNames.IndexOf(SceneName);
         public static bool QuitRequested { get; internal set; }
-        public static int FrameCount { get; private set; }
 
         public static void RegisterScene(string name, System.Action build)
         {
@@ -97,7 +96,6 @@ namespace StandIn
 
         public static void Frame()
         {
-            FrameCount++;
             Time.Advance(FrameStep);
             foreach (MonoBehaviour b in Live().ToList())
                 if (b.awoken && !b.started && b.enabled && !b.destroyed && b.gameObject.activeInHierarchy)
@@ -314,7 +312,6 @@ namespace StandIn
         internal static void StopCoroutine(Coroutine c) { if (c != null) c.done = true; }
         internal static void StopCoroutines(MonoBehaviour b) { foreach (Coroutine c in coroutines) if (c.owner == b) c.done = true; }
         internal static void Invoke(MonoBehaviour b, string method, float t) => invokes.Add((b, method, Time.time + t));
-        internal static void CancelInvokes(MonoBehaviour b) => invokes.RemoveAll(i => i.who == b);
         static int componentsVersion = -1;
         static List<Component> components;
         internal static IEnumerable<Component> AllComponents()

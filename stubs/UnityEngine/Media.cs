@@ -44,14 +44,11 @@ namespace UnityEngine
         protected override void OnEnabledChanged() => Trace.Line("animation " + (enabled ? "on: " : "off: ") + name);
     }
 
-    public class Texture : Object { }
     public class Sprite : Object { }
     public class Mesh : Object { }
-    public class Shader : Object { }
 
     public class Material : Object
     {
-        public Color color = Color.white;
         public Vector2 mainTextureOffset;
         public readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
         public readonly HashSet<string> keywords = new HashSet<string>();
@@ -79,7 +76,6 @@ namespace UnityEngine
             get => mat;
             set { if (mat != value && value != null) Trace.Line("material: " + name + " " + value.name); mat = value; }
         }
-        public Material sharedMaterial { get => mat; set => mat = value; }
     }
 
     public class MeshRenderer : Renderer { }
@@ -98,7 +94,6 @@ namespace UnityEngine
     public class Light : Behaviour
     {
         public float intensity = 1f;
-        public Color color = Color.white;
     }
 
     public class Camera : Behaviour

@@ -115,7 +115,6 @@ namespace UnityEngine
         internal readonly int serial;
         static int counter;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
@@ -140,8 +139,6 @@ namespace UnityEngine
             if (was && !activeInHierarchy) Engine.Deactivated(this);
             if (!was && activeInHierarchy && Engine.Awake) Engine.Wake(this);
         }
-
-        public bool CompareTag(string t) => tag == t;
 
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
         public Component AddComponent(System.Type type)
@@ -189,9 +186,6 @@ namespace UnityEngine
         public static GameObject FindGameObjectWithTag(string tag)
             => Engine.AllObjects().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
 
-        public static GameObject Find(string name)
-            => Engine.AllObjects().FirstOrDefault(g => g.name == name && g.activeInHierarchy);
-
         internal GameObject CopyTree(Transform parent, Dictionary<Object, Object> map)
         {
             var copy = new GameObject(name + "(Clone)") { tag = tag, layer = layer, active = active };
@@ -225,7 +219,6 @@ namespace UnityEngine
         public T GetComponentInParent<T>() => gameObject.GetComponentInParent<T>();
         public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) => gameObject.GetComponentsInChildren<T>(includeInactive);
-        public bool CompareTag(string t) => gameObject.tag == t;
 
         internal bool awoken, started;
         internal virtual void Reset(GameObject owner)
@@ -244,7 +237,6 @@ namespace UnityEngine
             get => on;
             set { if (on != value) { on = value; OnEnabledChanged(); } }
         }
-        public bool isActiveAndEnabled => on && gameObject.activeInHierarchy;
         protected virtual void OnEnabledChanged() { }
     }
 
@@ -254,8 +246,6 @@ namespace UnityEngine
         public void StopCoroutine(Coroutine routine) => Engine.StopCoroutine(routine);
         public void StopAllCoroutines() => Engine.StopCoroutines(this);
         public void Invoke(string methodName, float time) => Engine.Invoke(this, methodName, time);
-        public void CancelInvoke() => Engine.CancelInvokes(this);
-        public static void print(object message) => Debug.Log(message);
     }
 
     public sealed class Coroutine

@@ -16,8 +16,6 @@ namespace UnityEngine
         public Vector3 velocity;
         public bool isKinematic;
         public bool useGravity = true;
-        public float mass = 1f;
-        public Vector3 position { get => transform.position; set => transform.position = value; }
         internal Vector3 lastPosition;
         internal bool moved;
     }
@@ -90,9 +88,6 @@ namespace UnityEngine
     public struct RaycastHit
     {
         public Collider collider { get; internal set; }
-        public Vector3 point { get; internal set; }
-        public float distance { get; internal set; }
-        public Transform transform => collider?.transform;
     }
 
     public static class Physics
@@ -191,7 +186,7 @@ namespace UnityEngine
                 float t = c.Sweep(origin, origin + dir * reach, 0f);
                 if (t < 0f || t * reach >= best) continue;
                 best = t * reach;
-                hit = new RaycastHit { collider = c, point = origin + dir * best, distance = best };
+                hit = new RaycastHit { collider = c };
             }
             return hit.collider != null;
         }

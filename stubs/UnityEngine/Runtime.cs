@@ -11,9 +11,6 @@ namespace UnityEngine
         static float scale = 1f;
         public static float time { get; private set; }
         public static float deltaTime { get; private set; }
-        public static float unscaledTime { get; private set; }
-        public static float fixedDeltaTime => Engine.FrameStep;
-        public static int frameCount => Engine.FrameCount;
         public static float timeScale
         {
             get => scale;
@@ -26,22 +23,18 @@ namespace UnityEngine
         }
         internal static void Advance(float step)
         {
-            unscaledTime += step;
             deltaTime = step * scale;
             time += deltaTime;
         }
-        internal static void Reset() { scale = 1f; time = deltaTime = unscaledTime = 0f; }
+        internal static void Reset() { scale = 1f; time = deltaTime = 0f; }
     }
 
     public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
-
-    public enum RuntimePlatform { Android, IPhonePlayer, WindowsEditor }
 
     public static class Application
     {
         /// <summary>Read by the scripts; the host's "net on|off" sets it.</summary>
         public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
-        public static RuntimePlatform platform => RuntimePlatform.Android;
         public static void OpenURL(string url) => Trace.Line("url opened: " + url);
         public static void Quit()
         {
@@ -61,8 +54,6 @@ namespace UnityEngine
         public static float GetFloat(string key) => GetFloat(key, 0f);
         public static float GetFloat(string key, float defaultValue) => values.TryGetValue(key, out object v) && v is float f ? f : defaultValue;
         public static void SetFloat(string key, float value) => values[key] = value;
-        public static string GetString(string key, string defaultValue = "") => values.TryGetValue(key, out object v) && v is string s ? s : defaultValue;
-        public static void SetString(string key, string value) => values[key] = value;
         public static bool HasKey(string key) => values.ContainsKey(key);
         public static void DeleteKey(string key) => values.Remove(key);
         public static void DeleteAll() => values.Clear();
@@ -84,14 +75,10 @@ namespace UnityEngine
         public static void LogError(object message) => Trace.Line("error: " + message);
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-
     public struct Touch
     {
-        public int fingerId;
         public Vector2 position;
         public Vector2 deltaPosition;
-        public TouchPhase phase;
     }
 
     public static class Input
@@ -108,10 +95,8 @@ namespace UnityEngine
                 bool had = i < touches.Length;
                 next[i] = new Touch
                 {
-                    fingerId = i,
                     position = points[i],
-                    deltaPosition = had ? points[i] - touches[i].position : Vector2.zero,
-                    phase = had ? TouchPhase.Moved : TouchPhase.Began
+                    deltaPosition = had ? points[i] - touches[i].position : Vector2.zero
                 };
             }
             touches = next;

@@ -44,16 +44,11 @@ namespace UnityEngine
             set => localRotation = parent == null ? value : Quaternion.Inverse(parent.rotation) * value;
         }
 
-        public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
         public Vector3 forward => rotation * Vector3.forward;
-        public Vector3 right => rotation * Vector3.right;
-        public Vector3 up => rotation * Vector3.up;
         public int childCount => Children.Count;
         public Transform GetChild(int index) => Children[index];
-        public Transform Find(string n) => Children.Find(c => c.name == n || c.gameObject.name == n);
 
         public Vector3 TransformDirection(Vector3 direction) => rotation * direction;
-        public Vector3 TransformPoint(Vector3 point) => position + rotation * point;
 
         public void LookAt(Transform target) => LookAt(target.position);
         public void LookAt(Vector3 worldPosition)
@@ -62,13 +57,7 @@ namespace UnityEngine
             if (d.sqrMagnitude > 0f) rotation = Quaternion.LookRotation(d);
         }
 
-        public void Rotate(float x, float y, float z) => localRotation = localRotation * Quaternion.Euler(x, y, z);
-        public void Translate(Vector3 v) => position += rotation * v;
 
         public IEnumerator GetEnumerator() => new List<Transform>(Children).GetEnumerator();
-        internal override void Reset(GameObject owner)
-        {
-            base.Reset(owner);
-        }
     }
 }
