@@ -50,24 +50,16 @@ namespace UnityEngine
             root.gameObject.dontDestroy = true;
         }
 
-        public static T Instantiate<T>(T original) where T : Object => Clone(original, null, null);
+        /// <summary>Copies the original's object tree into the scene, at the root, and wakes it.</summary>
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-            => Clone(original, position, rotation);
-        public static T Instantiate<T>(T original, Transform parent) where T : Object
-        {
-            T copy = Clone(original, null, null, parent);
-            return copy;
-        }
-
-        static T Clone<T>(T original, Vector3? position, Quaternion? rotation, Transform parent = null) where T : Object
         {
             GameObject source = original as GameObject ?? (original as Component).gameObject;
             var map = new Dictionary<Object, Object>();
-            GameObject copy = source.CopyTree(parent, map);
+            GameObject copy = source.CopyTree(null, map);
             foreach (var pair in map)
                 if (pair.Value is Component c && !(c is Transform)) Remap(c, map);
-            if (position.HasValue) copy.transform.position = position.Value;
-            if (rotation.HasValue) copy.transform.rotation = rotation.Value;
+            copy.transform.position = position;
+            copy.transform.rotation = rotation;
             Engine.Wake(copy);
             return (T)map[original];
         }
