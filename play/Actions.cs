@@ -1,5 +1,5 @@
 // The player's action lines: a button's click ("<Script>.<method> [arg]"), "wait <seconds>",
-// "move <object> <x> <y> <z>", "aim <object>", "slide <object> <value>", "touch <x1> <y1>
+// "move <object> <x> <y> <z>", "aim <object>", "fire", "slide <object> <value>", "touch <x1> <y1>
 // [<x2> <y2>]", "untouch", "net on|off" and "prefs".
 using System;
 using System.Globalization;
@@ -45,6 +45,8 @@ namespace Play
                         cam.transform.LookAt(go.transform.position);
                         return null;
                     }
+                    case "fire":
+                        return w.Length == 1 ? Cannon.Fire() : "fire takes nothing";
                     case "slide":
                     {
                         if (w.Length != 3 || !TryFloat(w[2], out float v)) return "slide takes an object and a value";

@@ -1,8 +1,7 @@
 // The combat content of the mission played in "Levels", as the editor would have it: the level's
 // enemy tanks under their Complete root (E1health, EnemyShooting, navmeshagent), the enemy shell
 // (EbulletExplusion), an obstacle ("OB"), the air-defence gun (AircraftGunShooting) where the level
-// has one, the power-ups (PowerGenerator with its pickups and parachute crates, and a supply of
-// air strikes near the spawn point), the air strike (MissileAttack and its missiles) and level 6's
+// has one, the power-ups (PowerGenerator with its pickups and parachute crates), the air strike (MissileAttack and its missiles) and level 6's
 // escort (ConveyControl, ActivateEnemiesInConveyMode, ConveyCompleteLevel and the convoy).
 // Positions are the level's spawn point plus plain offsets (x across, z ahead): the first enemies
 // stand 100 ahead at x 0, 80, -80, 160, -160; each sees and fires at the player within 40.
@@ -54,9 +53,6 @@ namespace Play
                 Pickup("Strike" + i, "powerAirStrike", powers.Power2Parent, gm, powers, banners).SetActive(false);
                 Crate("Crate" + i, powers.SmokeBoxParent);
             }
-            // A supply of one air strike for each enemy, 15 ahead of the spawn point.
-            for (int i = 1; i <= count; i++)
-                Pickup("SupplyStrike" + i, "powerAirStrike", root, gm, powers, banners).transform.position = at + new Vector3(0, 0, 15);
 
             // The air strike: a pool of missiles dropped on the aimed enemy.
             var strike = Make.Add<MissileAttack>("MissileAttack", root);
@@ -162,7 +158,7 @@ namespace Play
 
             GameObject tank = Make.Obj(name + "Tank", unit.transform);
             tank.layer = 8;
-            tank.AddComponent<ProAboveDisplay>();
+            tank.AddComponent<ProAboveDisplay>().m_health = 100f;
             Make.Sphere(tank, Range, true);
             var health = tank.AddComponent<E1health>();
             var shooting = tank.AddComponent<EnemyShooting>();
@@ -176,7 +172,7 @@ namespace Play
             shooting.smoke = Make.Obj(name + "Smoke", gun.transform, false);
             shooting.projectile = projectile;
 
-            health.e1health = 1f;
+            health.e1health = 100f;
             health.E_Realtank = tank;
             health.E_ParentTank = unit;
             health.powerGen = powers.gameObject;

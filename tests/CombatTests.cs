@@ -1,6 +1,6 @@
 // Combat in "Levels" (L3, L4, L6, L7, L10), played through play's scene builder and action lines,
-// and the rules it rests on: damage by tank and armour tier, the air-strike count, pickups, the
-// escort's countdown.
+// and the rules it rests on: damage by tank and armour tier, the cannon's hits by attack, the
+// air-strike count, pickups, the escort's countdown.
 using System.Linq;
 using StandIn;
 using UnityEngine;
@@ -124,9 +124,9 @@ public class CombatTests : SceneTest
     [Fact]
     public void AimingHighlightsAndTheAirStrikeKillsTheEnemy()
     {
-        Mission(4);
+        Mission(4, ("Airstrikes", 4));
         Trace.Clear();
-        Act(Drive(0, 15), "wait 0.1", "aim Enemy1", "wait 0.1");
+        Act("aim Enemy1", "wait 0.1");
         Assert.True(Saw("outline on: Enemy1"));
         Trace.Clear();
         Act("MissileAttack.fire", "wait 2");
@@ -143,6 +143,66 @@ public class CombatTests : SceneTest
         Act("wait 5");
         Assert.Null(Obj("Enemy1"));
         Assert.Equal(1f, dying.GetColor("_TintColor").a);
+    }
+
+    [Fact]
+    public void TheCannonTakesTheEnemysHealthAndItsOwnDeathPathRuns()
+    {
+        // Level 2 from the menu: the tutorial's attack is 100 while two enemies are left, 50 at the last.
+        Start("Main");
+        Act("MainManager.levelLoad 2", "MainManager.play", "wait 12", "aim Enemy1", "wait 1.6");
+        Assert.True(Saw("shown: Hint_Fire"));
+        Trace.Clear();
+        Act("fire", "wait 0.1");
+        Assert.True(Saw("cannon shot: Enemy1Hull") && Saw("health bar: Enemy1Tank = 0"));
+        Assert.True(Saw("shown: Enemy1Skull") && Saw("text: TargetsDestroyed = 1"));
+        Assert.False(Obj("Enemy1Tank").GetComponent<SphereCollider>().enabled);
+        Act("wait 1.1");
+        Assert.True(Obj("Hint_AirStrike").activeSelf);
+        Assert.False(Obj("Hint_Fire").activeSelf);
+
+        Act("aim Enemy2", "wait 0.1", "fire", "wait 0.1");
+        Assert.True(Saw("health bar: Enemy2Tank = 50"));
+        Assert.Equal(1, Complete.EnemyCount);
+        Act("fire", "wait 0.1");
+        Assert.Equal(0, Complete.EnemyCount);
+    }
+
+    [Fact]
+    public void AnAttackUpgradeBoughtInTheMenuCutsTheShotsNeeded()
+    {
+        // Tank 1's base attack, 20: four shots leave the enemy at 20, the fifth destroys it.
+        PlayerPrefs.SetInt("coins", 10000);
+        Start("Main");
+        Act("MainManager.AllPannelBtns hanger", "MainManager.levelLoad 4", "MainManager.play", "wait 12");
+        Act("aim Enemy1", "wait 0.1", "fire", "fire", "fire", "fire", "wait 0.1");
+        Assert.True(Saw("health bar: Enemy1Tank = 20"));
+        Act("fire", "wait 0.1");
+        Assert.True(Saw("shown: Enemy1Skull"));
+
+        // Attack tier 3 bought in the menu: 34, three shots.
+        Act("GameManager.AllGPFunctions home", "wait 12", "MainManager.AllPannelBtns hanger", "MainManager.AllUpgrades t1attack",
+            "MainManager.AllUpgrades attack1000", "MainManager.AllUpgrades attack2000", "MainManager.AllUpgrades attack3000",
+            "MainManager.levelLoad 4", "MainManager.play", "wait 12");
+        Trace.Clear();
+        Act("aim Enemy1", "wait 0.1", "fire", "fire", "wait 0.1");
+        Assert.True(Saw("health bar: Enemy1Tank = 32"));
+        Act("fire", "wait 0.1");
+        Assert.True(Saw("shown: Enemy1Skull"));
+    }
+
+    [Fact]
+    public void ACannonShotStopsAtAWallAndPassesLayerEight()
+    {
+        Mission(4);
+        // Behind the wall, aimed at the second enemy: the wall takes the shot.
+        Act(Drive(80, 62), "wait 0.1", "aim Enemy2", "wait 0.1", "fire", "wait 0.1");
+        Assert.True(Saw("cannon shot: Wall"));
+        // At the air-defence gun (layer 8), with nothing behind it.
+        Act(Drive(0, 0), "wait 0.1", "aim AirGun", "wait 0.1", "fire", "wait 0.1");
+        Assert.True(Saw("cannon shot: nothing hit"));
+        Assert.All(Engine.Scripts().OfType<E1health>(), e => Assert.Equal(100f, e.e1health));
+        Assert.False(Saw("health bar:"));
     }
 
     [Fact]
@@ -168,14 +228,14 @@ public class CombatTests : SceneTest
     [Fact]
     public void KillDropsAPickupByParachuteWhereTheLevelSaysAndDrivingOverCollectsIt()
     {
-        // Level 3: the first kill drops an air strike where the enemy stood, the second a repair by parachute.
+        // Level 3: the first kill (the cannon's, at the tutorial's attack of 50) drops an air strike
+        // where the enemy stood, the second a repair by parachute.
         Mission(3);
-        Act(Drive(0, 15), "wait 0.1", "aim Enemy1", "wait 0.1", "MissileAttack.fire", "wait 8");
+        Act("aim Enemy1", "wait 0.1", "fire", "fire", "wait 0.1");
         Assert.True(Saw("shown: Strike1"));
         Assert.False(Saw("Crate"));
-        Assert.Equal(2, PowerGenerator.airStrikes);
         Act(Drive(0, 100), "wait 0.1");
-        Assert.Equal(3, PlayerPrefs.GetInt("Airstrikes"));
+        Assert.Equal(1, PlayerPrefs.GetInt("Airstrikes"));
         Assert.True(Saw("hidden: Strike1") && Saw("shown: AirStrikeCollected"));
 
         Trace.Clear();
@@ -197,19 +257,20 @@ public class CombatTests : SceneTest
     [Fact]
     public void PickupsAddToTheStoredCountsAndTheirBannersHide()
     {
+        // An air strike and a repair dropped ahead of the tank.
         Mission(4, ("Airstrikes", 2), ("Healths", 1));
-        Act(Drive(0, 15), "wait 0.1");
-        Assert.Equal(6, PlayerPrefs.GetInt("Airstrikes"));
-        Assert.Equal("6", GameManager.instance.airStrikes_text.text);
-        Assert.Equal(8, Obj("StrikePool").transform.childCount);
-
-        // A repair dropped next to the tank.
-        GameObject repair = Obj("Repair1");
-        repair.SetActive(true);
-        repair.transform.SetParent(null);
-        repair.transform.position = Obj("PlayerTank").transform.position + new Vector3(0, 0, 30);
-        Act(Drive(0, 45), "wait 0.1");
+        foreach (string name in new[] { "Strike1", "Repair1" })
+        {
+            GameObject up = Obj(name);
+            up.SetActive(true);
+            up.transform.SetParent(null);
+            up.transform.position = Obj("PlayerTank").transform.position + new Vector3(0, 0, 30);
+        }
+        Act(Drive(0, 30), "wait 0.1");
+        Assert.Equal(3, PlayerPrefs.GetInt("Airstrikes"));
+        Assert.Equal("3", GameManager.instance.airStrikes_text.text);
         Assert.Equal(2, PlayerPrefs.GetInt("Healths"));
+        Assert.Equal("StrikePool", Obj("Strike1").transform.parent.name);
         Assert.True(Obj("RepairCollected").activeSelf && Obj("AirStrikeCollected").activeSelf);
         Act("wait 3");
         Assert.False(Obj("RepairCollected").activeSelf || Obj("AirStrikeCollected").activeSelf);

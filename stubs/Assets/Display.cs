@@ -1,12 +1,17 @@
 // Replacements for three display assets the scripts switch: ProAboveDisplay (the health bar above an
 // enemy), MiniMapComponent (an icon on the mini-map) and Outline (the highlight drawn round a target).
-// Nothing is drawn; the outline, which a player sees, is traced when it changes.
+// Nothing is drawn; the health bar and the outline, which a player sees, are traced when they change.
 using StandIn;
 using UnityEngine;
 
 public class ProAboveDisplay : MonoBehaviour
 {
-    public float m_health = 1f;
+    float health = 1f;
+    public float m_health
+    {
+        get => health;
+        set { if (value != health) Trace.Line("health bar: " + name + " = " + (health = value).ToString(System.Globalization.CultureInfo.InvariantCulture)); }
+    }
     public float Hide_Distance;
     public float HideTextureSize;
 }
