@@ -42,8 +42,6 @@ namespace Play
             return t;
         }
 
-        public static Text[] Texts(string prefix, int count, Transform parent = null) => Adds<Text>(prefix, count, parent);
-
         public static Image Image(string name, Transform parent = null, bool active = true) => Add<Image>(name, parent, active);
 
         public static Image[] Images(string prefix, int count, Transform parent = null) => Adds<Image>(prefix, count, parent);

@@ -18,7 +18,6 @@ namespace Play
         {
             // Kept across loads: the music (the volume slider's Bg_Sound) and the ads.
             AudioSource bgSound = Make.Sound("BGMusic");
-            bgSound.loop = true;
             bgSound.gameObject.AddComponent<BGMusicScript>();
             Make.Add<Ads_Manager>("AdsManager");
             Make.Sounds();

@@ -31,7 +31,7 @@ namespace Play
             // Kept from "Main"; made here for a scene started directly (Awake drops a duplicate;
             // the achievements, which have no such check, only when none is kept).
             GameObject music = Make.Obj("BGMusic");
-            music.AddComponent<AudioSource>().loop = true;
+            music.AddComponent<AudioSource>();
             music.AddComponent<BGMusicScript>();
             Make.Add<Ads_Manager>("AdsManager");
             if (AchievementsScript.instance == null) Make.Add<AchievementsScript>("Achievements");

@@ -22,7 +22,6 @@ namespace Play
             // The music and the ads are kept across scene loads (the copy built when the menu is
             // loaded again drops itself); so are the achievements.
             AudioSource music = Make.Sound("BGMusic");
-            music.loop = true;
             music.gameObject.AddComponent<BGMusicScript>();
             Make.Add<Ads_Manager>("AdsManager");
             Make.Add<AchievementsScript>("Achievements");

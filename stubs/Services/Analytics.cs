@@ -6,7 +6,7 @@ using StandIn;
 
 namespace UnityEngine.Analytics
 {
-    public enum AnalyticsResult { Ok, NotInitialized }
+    public enum AnalyticsResult { Ok }
 
     public static class AnalyticsEvent
     {

@@ -63,13 +63,12 @@ namespace UnityEngine.UI
 
     public class Slider : Behaviour
     {
-        public float minValue, maxValue = 1f;
         float current;
         /// <summary>The host's "slide" line sets it; nothing else listens, the scripts read it.</summary>
         public float value
         {
             get => current;
-            set => current = Mathf.Clamp(value, minValue, maxValue);
+            set => current = Mathf.Clamp01(value);
         }
     }
 }

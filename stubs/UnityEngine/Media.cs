@@ -10,7 +10,6 @@ namespace UnityEngine
     {
         public float volume = 1f;
         public float spatialBlend;
-        public bool loop;
         public bool isPlaying { get; private set; }
         public void Play()
         {
@@ -40,7 +39,6 @@ namespace UnityEngine
             Trace.Line("animation played: " + name + " " + clip);
             return true;
         }
-        public bool Play() { Trace.Line("animation played: " + name); return true; }
         protected override void OnEnabledChanged() => Trace.Line("animation " + (enabled ? "on: " : "off: ") + name);
     }
 
@@ -51,15 +49,12 @@ namespace UnityEngine
     {
         public Vector2 mainTextureOffset;
         public readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
-        public readonly HashSet<string> keywords = new HashSet<string>();
-        public readonly Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2>();
-        public Material() { }
         public Material(string name) { this.name = name; }
         public void SetColor(string property, Color value) => colors[property] = value;
         public Color GetColor(string property) => colors.TryGetValue(property, out Color c) ? c : Color.white;
-        public void EnableKeyword(string keyword) => keywords.Add(keyword);
-        public void DisableKeyword(string keyword) => keywords.Remove(keyword);
-        public void SetTextureOffset(string property, Vector2 offset) => offsets[property] = offset;
+        public void EnableKeyword(string keyword) { }
+        public void DisableKeyword(string keyword) { }
+        public void SetTextureOffset(string property, Vector2 offset) { }
     }
 
     public class Renderer : Component

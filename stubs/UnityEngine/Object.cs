@@ -118,7 +118,6 @@ namespace UnityEngine
         }
 
         public Transform transform => (Transform)components[0];
-        public GameObject gameObject => this;
         public bool activeSelf => active;
         public bool activeInHierarchy => active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
@@ -186,7 +185,6 @@ namespace UnityEngine
             copy.transform.SetParent(parent);
             copy.transform.position = transform.position;
             copy.transform.rotation = transform.rotation;
-            copy.transform.localScale = transform.localScale;
             foreach (Component c in components.Skip(1))
             {
                 if (c.destroyed) continue;
@@ -208,9 +206,6 @@ namespace UnityEngine
         public Transform transform => gameObject.transform;
         public string tag { get => gameObject.tag; set => gameObject.tag = value; }
         public T GetComponent<T>() => gameObject.GetComponent<T>();
-        public T GetComponentInParent<T>() => gameObject.GetComponentInParent<T>();
-        public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false) => gameObject.GetComponentsInChildren<T>(includeInactive);
 
         internal bool awoken, started;
         internal virtual void Reset(GameObject owner)
@@ -248,9 +243,7 @@ namespace UnityEngine
         internal bool done;
     }
 
-    public class YieldInstruction { }
-
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal readonly float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }

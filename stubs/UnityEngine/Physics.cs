@@ -190,8 +190,5 @@ namespace UnityEngine
             }
             return hit.collider != null;
         }
-
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance)
-            => Raycast(origin, direction, out hit, maxDistance, ~0);
     }
 }

@@ -121,6 +121,5 @@ namespace UnityEngine.SceneManagement
     {
         /// <summary>Loads at the end of the current frame, as Unity does.</summary>
         public static void LoadScene(string sceneName) => Engine.RequestLoad(sceneName);
-        public static void LoadScene(int index) => Engine.RequestLoad(Engine.SceneAt(index));
     }
 }

@@ -1,5 +1,5 @@
-// Stand-in for UnityEngine.Transform: position and rotation kept local to the parent (scale is
-// stored but not applied), children in order, LookAt and TransformDirection.
+// Stand-in for UnityEngine.Transform: position and rotation kept local to the parent, children in
+// order, LookAt and TransformDirection.
 using System.Collections;
 using System.Collections.Generic;
 using StandIn;
@@ -12,7 +12,6 @@ namespace UnityEngine
         internal readonly List<Transform> Children = new List<Transform>();
         public Vector3 localPosition;
         public Quaternion localRotation = Quaternion.identity;
-        public Vector3 localScale = Vector3.one;
 
         public Transform parent
         {
