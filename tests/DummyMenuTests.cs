@@ -182,7 +182,7 @@ public class DummyMenuTests : SceneTest
         Start("DummyMain");
         Assert.Equal(0.7f, MusicVolume);
         Act("DummyyyyyMainn.AllPannelBtns settings", "slide volumeSlider 0.3", "DummyyyyyMainn.controlVol");
-        Assert.Equal(0.3f, MusicVolume);
+        Assert.True(Saw("volume: BGMusic = 0.30"));
         Assert.Equal(0.3f, PlayerPrefs.GetFloat("SliderVolumeLevel"));
         Act("DummyyyyyMainn.levelLoad 1", "DummyyyyyMainn.play", "wait 0.02");
         Assert.Equal(0.3f, BGMusicScript.Instance.GetComponent<AudioSource>().volume);

@@ -25,10 +25,9 @@ public class MainMenuTests : SceneTest
     {
         Start("Main");
         foreach (string p in new[] { "sound played: BGMusic", "shown: WelcomePanel", "analytics: GameStart", "ad banner shown",
-                     "text: coinsText = 0", "text: gemsText = 0", "shown: TutorialArrow0", "shown: TutorialStep0", "animation on: Level1Button" })
+                     "text: coinsText = 0", "text: gemsText = 0", "shown: TutorialArrow0", "shown: TutorialStep0", "animation on: Level1Button",
+                     "scroll: LevelScroll = off", "interactable: HangarButton = off" })
             Assert.True(Saw(p), p);
-        Assert.False(Obj("LevelScroll").GetComponent<ScrollRect>().enabled);
-        Assert.False(Obj("HangarButton").GetComponent<Button>().interactable);
 
         Shows("MainManager.claim", "text: coinsText = 3000", "hidden: WelcomePanel", "sound played: buttonclick");
         Assert.Equal(1, Pref("claim"));
@@ -45,9 +44,8 @@ public class MainMenuTests : SceneTest
         PlayerPrefs.SetInt("enableScroll", 1);
         PlayerPrefs.SetInt("Levelcompleted", 6);
         Start("Main");
-        ScrollRect scroll = Obj("LevelScroll").GetComponent<ScrollRect>();
-        Assert.True(scroll.enabled);
-        Assert.Equal(0.2f, scroll.horizontalNormalizedPosition);
+        Assert.True(Obj("LevelScroll").GetComponent<ScrollRect>().enabled);
+        Assert.True(Saw("scroll position: LevelScroll = 0.20"));
         Assert.True(Obj("HangarButton").GetComponent<Button>().interactable);
         Assert.True(Saw("shown: ScrollLeftButton") && Saw("shown: ScrollRightButton"));
     }

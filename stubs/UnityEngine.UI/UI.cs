@@ -53,12 +53,23 @@ namespace UnityEngine.UI
 
     public class Button : Behaviour
     {
-        public bool interactable = true;
+        bool on = true;
+        public bool interactable
+        {
+            get => on;
+            set { if (on != value) Trace.Line("interactable: " + name + " = " + (value ? "on" : "off")); on = value; }
+        }
     }
 
     public class ScrollRect : Behaviour
     {
-        public float horizontalNormalizedPosition;
+        float position;
+        public float horizontalNormalizedPosition
+        {
+            get => position;
+            set { if (position != value) Trace.Line("scroll position: " + name + " = " + value.ToString("0.00", CultureInfo.InvariantCulture)); position = value; }
+        }
+        protected override void OnEnabledChanged() => Trace.Line("scroll: " + name + " = " + (enabled ? "on" : "off"));
     }
 
     public class Slider : Behaviour

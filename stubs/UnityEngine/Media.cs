@@ -1,6 +1,6 @@
 // Stand-in for Unity's sound, animation and rendering components. Nothing is drawn or heard: each
-// change a player would notice (a sound played or stopped, an animation played, a camera switched,
-// a renderer shown or hidden) is one line of the trace.
+// change a player would notice (a sound played or stopped, its volume, an animation played, a
+// camera switched, a renderer shown or hidden) is one line of the trace.
 using System.Collections.Generic;
 using StandIn;
 
@@ -8,7 +8,12 @@ namespace UnityEngine
 {
     public class AudioSource : Behaviour
     {
-        public float volume = 1f;
+        float level = 1f;
+        public float volume
+        {
+            get => level;
+            set { if (level != value) Trace.Line("volume: " + name + " = " + value.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)); level = value; }
+        }
         public float spatialBlend;
         public bool isPlaying { get; private set; }
         public void Play()
