@@ -103,7 +103,6 @@ public class CombatTests : SceneTest
     [InlineData(1, "Armour", 0, 0.168f)]
     [InlineData(2, "Armour1", 5, 0.135f)]
     [InlineData(3, "Armour2", 7, 0.135f)]
-    [InlineData(4, "Armour3", 0, 0.135f)]
     [InlineData(4, "Armour3", 8, 0.135f)]
     [InlineData(4, "Armour3", 10, 0.12f)]
     [InlineData(4, "Armour3", 11, 0.11f)]

@@ -79,9 +79,8 @@ public class DummyMenuTests : SceneTest
     }
 
     [Fact]
-    public void D2_TanksWrapAndTankTwoIsUnlockedWithGems()
+    public void D2_TanksWrapAndShowTheirMarkers()
     {
-        PlayerPrefs.SetInt("gems", 150);
         Start("DummyMain");
         Act("DummyyyyyMainn.nextTank");
         Assert.True(Shown("hangarTank1") && Shown("menuTank1") && Shown("upgradePanel1") && !Shown("hangarTank0"));
@@ -93,13 +92,6 @@ public class DummyMenuTests : SceneTest
         Act("DummyyyyyMainn.nextTank");
         Assert.True(Shown("hangarTank0"));
         Assert.Equal(1, PlayerPrefs.GetInt("tankToPlay"));
-
-        Act("DummyyyyyMainn.nextTank", "DummyyyyyMainn.UnlockTanks buyT2");
-        Assert.Equal(149, PlayerPrefs.GetInt("gems"));
-        Assert.Equal("149", Label("gemsText"));
-        Assert.Equal(1, PlayerPrefs.GetInt("is_T2Unlock"));
-        Act("DummyyyyyMainn.ShowTanks");
-        Assert.True(Shown("tankMarker0") && Shown("tankMarker2"));
     }
 
     [Theory]
@@ -112,18 +104,25 @@ public class DummyMenuTests : SceneTest
         Start("DummyMain");
         Act("DummyyyyyMainn.UnlockTanks buyT2", "DummyyyyyMainn.UnlockTanks buyT3");
         Assert.Equal(t2, PlayerPrefs.GetInt("buy_neverActiveT2") == 1);
+        Assert.Equal(t2, PlayerPrefs.GetInt("is_T2Unlock") == 1);
         Assert.Equal(t3, PlayerPrefs.GetInt("buy_neverActiveT3") == 1);
         Assert.Equal(left, PlayerPrefs.GetInt("gems"));
+        Assert.Equal(left.ToString(), Label("gemsText"));
         Act("DummyyyyyMainn.prevTank");
         Assert.Equal(t3, Shown("tankMarker0"));
         Assert.Equal(!t3, Shown("tankMarker5"));
+        Act("DummyyyyyMainn.prevTank");
+        Assert.Equal(t2, Shown("tankMarker0") && Shown("tankMarker2"));
     }
 
     [Fact]
     public void D3_BuyPowerSpendsCoinsRaisesTheBarAndStopsAtTheTopOrWhenShort()
     {
         PlayerPrefs.SetInt("coins", 10000);
+        PlayerPrefs.SetInt("SPEED1", 2);
+        PlayerPrefs.SetInt("FIRE SPEED2", 1);
         Start("DummyMain");
+        Assert.Equal(0.5f + 2 * (0.5f / 3), Fill("speedBar"), 3);
         Act("DummyyyyyMainn.AllPannelBtns hanger", "DummyyyyyMainn.PowerAdd ARMOUR");
         Assert.Equal("1000", Label("powerPrice"));
         Assert.Equal("armourIcon", Obj("powerIcon").GetComponent<Image>().sprite.name);
@@ -146,26 +145,16 @@ public class DummyMenuTests : SceneTest
         Act("DummyyyyyMainn.PowerAdd ATTACK", "DummyyyyyMainn.buyPower", "DummyyyyyMainn.buyPower");
         Assert.Equal(400, PlayerPrefs.GetInt("coins"));
         Assert.Equal("3600", Label("powerPrice"));
+        Assert.Equal("attackIcon", Obj("powerIcon").GetComponent<Image>().sprite.name);
         Act("DummyyyyyMainn.buyPower");
         Assert.Equal(400, PlayerPrefs.GetInt("coins"));
         Assert.Equal(2, PlayerPrefs.GetInt("ATTACK1"));
         Assert.Equal(0.8f, Fill("attackBar"), 3);
-    }
 
-    [Fact]
-    public void PowerPriceAndIconFollowThePowerItsLevelAndTheShownTank()
-    {
-        PlayerPrefs.SetInt("SPEED1", 2);
-        PlayerPrefs.SetInt("FIRE SPEED2", 1);
-        Start("DummyMain");
-        Assert.Equal(0.5f + 2 * (0.5f / 3), Fill("speedBar"), 3);
+        // The price and icon follow the power, its stored level and the shown tank.
         Act("DummyyyyyMainn.PowerAdd SPEED");
         Assert.Equal("2400", Label("powerPrice"));
         Assert.Equal("speedIcon", Obj("powerIcon").GetComponent<Image>().sprite.name);
-        Act("DummyyyyyMainn.PowerAdd ATTACK");
-        Assert.Equal("1200", Label("powerPrice"));
-        Assert.Equal("attackIcon", Obj("powerIcon").GetComponent<Image>().sprite.name);
-
         Act("DummyyyyyMainn.nextTank", "DummyyyyyMainn.PowerAdd FIRE SPEED");
         Assert.Equal("FIRE SPEED", Label("powerName"));
         Assert.Equal("3000", Label("powerPrice"));

@@ -226,11 +226,13 @@ public class LevelsTests : SceneTest
     }
 
     // The reward sum: the screen counts base, destroyed units and health, and the stored coins
-    // hold the same sum (with health) on top of the coins held before.
+    // hold the same sum (with health) on top of the coins held before. "LockOpened" and
+    // "Levelcompleted" only rise: replaying an earlier level keeps them; the double-coins offer set
+    // by the hangar shows with the reward; offline the ad is not asked for.
     [Fact]
-    public void StoredRewardHoldsTheHealthAndUnitsTheScreenCounts()
+    public void ReplayingALevelStoresTheRewardItCountsKeepsProgressAndOfflineDoubleCoinsShowsThePanel()
     {
-        Mission(3, ("coins", 100));
+        Mission(3, ("coins", 100), ("LockOpened", 9), ("Levelcompleted", 8), ("2xcoins", 1));
         Complete.final_destroyedunits = 300; // two kills
         Gm.Player_health.fillAmount = 0.6f;
         Act("GameManager.startVictoryWork");
@@ -239,16 +241,6 @@ public class LevelsTests : SceneTest
         Assert.Equal("60", Text("HealthReward"));
         Assert.Equal("1560", Text("TotalReward"));
         Assert.Equal(100 + 1560, Pref("coins"));
-    }
-
-    // "LockOpened" and "Levelcompleted" only rise: replaying an earlier level keeps them; the
-    // double-coins offer set by the hangar shows with the reward; offline the ad is not asked for.
-    [Fact]
-    public void ReplayingAnEarlierLevelKeepsProgressAndOfflineDoubleCoinsShowsThePanel()
-    {
-        Mission(3, ("LockOpened", 9), ("Levelcompleted", 8), ("2xcoins", 1));
-        Act("GameManager.startVictoryWork");
-        Wait(12f);
         Assert.Equal(9, Pref("LockOpened"));
         Assert.Equal(8, Pref("Levelcompleted"));
         Assert.True(Shown("DoubleCoinsPanel"));

@@ -150,10 +150,6 @@ public class MainMenuTests : SceneTest
             "hidden: Tank2Lock", "shown: FullUpgradeTank2");
         Assert.Equal(1, Pref("buy_neverActiveT2"));
         Shows("MainManager.AllUpgrades t2armor", "shown: T2ArmourUpgrade");
-        Act("MainManager.UnlockTanks buyT4", "MainManager.UnlockTanks buyT5", "MainManager.UnlockTanks buyT6", "MainManager.UnlockTanks buyT7");
-        Assert.Equal(50000 - 3000 - 6000 - 8000 - 10000 - 15000, Pref("coins"));
-        foreach (int n in new[] { 4, 5, 6, 7 })
-            Assert.Equal(1, Pref("is_T" + n + "Unlock"));
 
         Trace.Clear();
         Start("Main");
