@@ -1,6 +1,6 @@
 // Stand-in for Unity's sound, animation and rendering components. Nothing is drawn or heard: each
-// change a player would notice (a sound played or stopped, an animation played, a camera switched,
-// a renderer shown or hidden) is one line of the trace.
+// change a player would notice (a sound played or stopped, its volume, an animation played, a
+// camera switched, a renderer shown or hidden) is one line of the trace.
 using System.Collections.Generic;
 using StandIn;
 
@@ -8,9 +8,13 @@ namespace UnityEngine
 {
     public class AudioSource : Behaviour
     {
-        public float volume = 1f;
+        float level = 1f;
+        public float volume
+        {
+            get => level;
+            set { if (level != value) Trace.Line("volume: " + name + " = " + value.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)); level = value; }
+        }
         public float spatialBlend;
-        public bool loop;
         public bool isPlaying { get; private set; }
         public void Play()
         {
@@ -40,7 +44,6 @@ namespace UnityEngine
             Trace.Line("animation played: " + name + " " + clip);
             return true;
         }
-        public bool Play() { Trace.Line("animation played: " + name); return true; }
         protected override void OnEnabledChanged() => Trace.Line("animation " + (enabled ? "on: " : "off: ") + name);
     }
 
@@ -51,15 +54,12 @@ namespace UnityEngine
     {
         public Vector2 mainTextureOffset;
         public readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
-        public readonly HashSet<string> keywords = new HashSet<string>();
-        public readonly Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2>();
-        public Material() { }
         public Material(string name) { this.name = name; }
         public void SetColor(string property, Color value) => colors[property] = value;
         public Color GetColor(string property) => colors.TryGetValue(property, out Color c) ? c : Color.white;
-        public void EnableKeyword(string keyword) => keywords.Add(keyword);
-        public void DisableKeyword(string keyword) => keywords.Remove(keyword);
-        public void SetTextureOffset(string property, Vector2 offset) => offsets[property] = offset;
+        public void EnableKeyword(string keyword) { }
+        public void DisableKeyword(string keyword) { }
+        public void SetTextureOffset(string property, Vector2 offset) { }
     }
 
     public class Renderer : Component
