@@ -10,7 +10,7 @@ public class ProAboveDisplay : MonoBehaviour
     public float m_health
     {
         get => health;
-        set { if (value != health) Trace.Line("health bar: " + name + " = " + (health = value).ToString(System.Globalization.CultureInfo.InvariantCulture)); }
+        set { if (value != health) Show("health bar", (health = value).ToString(System.Globalization.CultureInfo.InvariantCulture)); }
     }
     public float Hide_Distance;
     public float HideTextureSize;

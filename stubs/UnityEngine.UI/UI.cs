@@ -1,7 +1,6 @@
 // Stand-in for Unity's UI (UnityEngine.UI): Text, Image (fillAmount clamped to 0..1), Button,
 // ScrollRect and Slider. Changes a player would see are traced, never while a scene is built.
 using System.Globalization;
-using StandIn;
 
 namespace UnityEngine.UI
 {
@@ -12,10 +11,6 @@ namespace UnityEngine.UI
         {
             get => tint;
             set { if (tint != value) Show("colour", value.ToString()); tint = value; }
-        }
-        protected void Show(string what, string value)
-        {
-            Trace.Line(what + ": " + name + " = " + value);
         }
         protected override void OnEnabledChanged() => Show("graphic", enabled ? "on" : "off");
     }
@@ -57,7 +52,7 @@ namespace UnityEngine.UI
         public bool interactable
         {
             get => on;
-            set { if (on != value) Trace.Line("interactable: " + name + " = " + (value ? "on" : "off")); on = value; }
+            set { if (on != value) Show("interactable", value ? "on" : "off"); on = value; }
         }
     }
 
@@ -67,9 +62,9 @@ namespace UnityEngine.UI
         public float horizontalNormalizedPosition
         {
             get => position;
-            set { if (position != value) Trace.Line("scroll position: " + name + " = " + value.ToString("0.00", CultureInfo.InvariantCulture)); position = value; }
+            set { if (position != value) Show("scroll position", value.ToString("0.00", CultureInfo.InvariantCulture)); position = value; }
         }
-        protected override void OnEnabledChanged() => Trace.Line("scroll: " + name + " = " + (enabled ? "on" : "off"));
+        protected override void OnEnabledChanged() => Show("scroll", enabled ? "on" : "off");
     }
 
     public class Slider : Behaviour

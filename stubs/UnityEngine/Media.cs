@@ -12,7 +12,7 @@ namespace UnityEngine
         public float volume
         {
             get => level;
-            set { if (level != value) Trace.Line("volume: " + name + " = " + value.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)); level = value; }
+            set { if (level != value) Show("volume", value.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)); level = value; }
         }
         public float spatialBlend;
         public bool isPlaying { get; private set; }
@@ -104,7 +104,7 @@ namespace UnityEngine
         public float fieldOfView
         {
             get => fov;
-            set { if (fov != value) Trace.Line("field of view: " + name + " = " + value.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture)); fov = value; }
+            set { if (fov != value) Show("field of view", value.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture)); fov = value; }
         }
         /// <summary>The enabled camera tagged "MainCamera".</summary>
         public static Camera main

@@ -225,6 +225,8 @@ namespace UnityEngine
             set { if (on != value) { on = value; OnEnabledChanged(); } }
         }
         protected virtual void OnEnabledChanged() { }
+        /// <summary>One trace line for a change a player sees: "what: name = value".</summary>
+        protected void Show(string what, string value) => Trace.Line(what + ": " + name + " = " + value);
     }
 
     public class MonoBehaviour : Behaviour
