@@ -229,7 +229,7 @@ namespace Play
             missile.AddComponent<MeshRenderer>().material = Make.Material("missile");
             missile.AddComponent<AudioSource>();
             var blast = missile.AddComponent<Misile_explosion>();
-            blast.explosioneffect = Make.Objs(name + "Blast", 3, missile.transform);
+            blast.explosioneffect = Make.Objs(name + "Blast", 2, missile.transform);
             blast.smoke = Make.Obj(name + "Trail", missile.transform);
         }
 

@@ -16,9 +16,15 @@ public class AchievementsScript : MonoBehaviour {
 
     // Use this for initialization
     void Start () {
+        // The copy kept from an earlier load stays the instance; a later scene's copy removes
+        // itself.
+        if (instance != null) {
+            Destroy(gameObject);
+            return;
+        }
         instance = this;
         // DontDestroyOnLoad keeps this object alive across scene loads, so instance stays valid
-        // after a level change; a second copy in a later scene would overwrite instance.
+        // after a level change.
         DontDestroyOnLoad(this); //every time your game restart this gameobject and script will unloaded , so to avoid it we are using this line
     }
 

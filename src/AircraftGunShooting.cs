@@ -8,9 +8,11 @@ using System.Collections;
 public class AircraftGunShooting : MonoBehaviour {
 
     /// <summary>
-    /// Static, so this flag is shared by every gun: one gun's exit stops all of them from aiming.
+    /// Static, so this flag is shared by every gun: one gun's exit stops all of them from aiming,
+    /// but a gun with the player inside its own trigger.
     /// </summary>
     public static bool enemyTeritory;
+    bool inRange;
 
     public GameObject Ptank;
     Transform turret;
@@ -35,7 +37,7 @@ public class AircraftGunShooting : MonoBehaviour {
     {
         turret = gameObject.GetComponent<Transform>();
 
-        if (enemyTeritory)
+        if (enemyTeritory || inRange)
         {
             // Ptank is first found by tag in Start; if no object has that tag, this throws as soon
             // as the flag is set.
@@ -48,6 +50,7 @@ public class AircraftGunShooting : MonoBehaviour {
         if (other.tag == "Ptank")
         {
             enemyTeritory = true;
+            inRange = true;
             Ptank = other.gameObject;
 
             StartCoroutine(eS());
@@ -59,6 +62,7 @@ public class AircraftGunShooting : MonoBehaviour {
         if (other.tag == "Ptank")
         {
             enemyTeritory = false;
+            inRange = false;
 
             // Stops the firing loop on exit; because coroutines chain through eS, a single stop
             // ends the cycle.

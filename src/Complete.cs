@@ -28,6 +28,7 @@ public class Complete : MonoBehaviour
     int tempEnemyCount;
     public static int final_destroyedunits;
     static bool once;
+    bool timerStarted;
 
     // Use this for initialization
     void Start()
@@ -128,12 +129,14 @@ public class Complete : MonoBehaviour
         if (GameManager.instance.templvl == 9 && other.gameObject.tag == "Player")
         {
             EnemyIndex[0].SetActive(true);
-            StartCoroutine(Timer());
+            if (!timerStarted) StartCoroutine(Timer());
+            timerStarted = true;
         }
 
         if (GameManager.instance.templvl == 12 && other.gameObject.tag == "Player")
         {
-            StartCoroutine(Timer());
+            if (!timerStarted) StartCoroutine(Timer());
+            timerStarted = true;
         }
     }
 
@@ -153,8 +156,6 @@ public class Complete : MonoBehaviour
                 StartCoroutine(Timer());
             }
 
-            // Every OnTriggerEnter starts another independent Timer chain, which speeds up the
-            // countdown.
             if (timeLeft == 0)
             {
                 timeLeft = 20;
@@ -175,10 +176,10 @@ public class Complete : MonoBehaviour
 
             yield return new WaitForSeconds(3f);
             timeLeftfor12--;
-            // This chain never stops on its own; it restarts before the wave check, and i keeps
-            // growing until EnemyIndex runs out of entries.
+            // This chain never stops on its own; it restarts before the wave check, and the waves
+            // end with the last entry of EnemyIndex.
             StartCoroutine(Timer());
-            if (timeLeftfor12 == 0)
+            if (timeLeftfor12 == 0 && i < EnemyIndex.Length - 1)
             {
                 // Waves after the first in level 12 come every 12 ticks, about 36 s; the first
                 // comes after 20 ticks.

@@ -79,9 +79,8 @@ public class DummyyyyyMainn : MonoBehaviour {
     // Use this for initialization
     void Start () {
 
-        // Overwrites the saved unlock progress on every launch, so LoadMainMenu always reads 13
-        // and lockopenedNo becomes 12 (levels 1 to 13 open).
-        PlayerPrefs.SetInt("LockOpened",13);
+        // Opens at least levels 1 to 13 on every launch; saved progress beyond 13 is kept.
+        PlayerPrefs.SetInt("LockOpened",Mathf.Max(PlayerPrefs.GetInt("LockOpened"),13));
         presentTank = PlayerPrefs.GetInt("presentTankPlayed");
         CheckUnlockTanks_Cond();
         LoadTutorial();

@@ -10,9 +10,10 @@ public class EnemyShooting : MonoBehaviour
 {
     /// <summary>
     /// Static and shared by every enemy, so one enemy entering or leaving range turns aiming on or
-    /// off for all of them.
+    /// off for all of them; an enemy with the player inside its own trigger keeps aiming.
     /// </summary>
     public static bool enemyTeritory;
+    bool inRange;
     public GameObject Ptank;
     private Transform turret;
     public GameObject smoke;
@@ -36,7 +37,7 @@ public class EnemyShooting : MonoBehaviour
     void LateUpdate()
     {
         turret = gameObject.GetComponent<Transform>();
-        if (enemyTeritory)
+        if (enemyTeritory || inRange)
         {
             transform.LookAt(Ptank.GetComponent<Transform>());
         }
@@ -54,6 +55,7 @@ public class EnemyShooting : MonoBehaviour
         if (other.tag == "Ptank")
         {
             enemyTeritory = true;
+            inRange = true;
             Ptank = other.gameObject;
             this.gameObject.GetComponent<ProAboveDisplay>().Hide_Distance = 1000f;
             StartCoroutine(eS());
@@ -65,6 +67,7 @@ public class EnemyShooting : MonoBehaviour
         if (other.tag == "Ptank")
         {
             enemyTeritory = false;
+            inRange = false;
             this.gameObject.GetComponent<ProAboveDisplay>().Hide_Distance = 10f;
             // Also stops the firing loop, so a reentry restarts the 4-second delay.
             StopAllCoroutines();

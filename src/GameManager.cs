@@ -120,6 +120,9 @@ public class GameManager : MonoBehaviour
 			// afterwards, except on levels 1 and 2.
 			ObjsTo_DeActive [17].SetActive (false);
 			Map.SetActive (false);
+			// Allbools and the fog reset come first, so what CheckLevelno sets below stays.
+			RenderSettings.fog = false;
+			Allbools ();
 			// loading() runs synchronously up to its first yield. CheckLevelno therefore runs
 			// inside Awake, before Start, and loadingTime is set before the wait begins.
 			StartCoroutine (loading ());
@@ -132,9 +135,7 @@ public class GameManager : MonoBehaviour
 		{
 			Ads_Manager.Instance.HideSmallAdmobBanner();
 
-			RenderSettings.fog = false;
 			Time.timeScale = 1;
-			Allbools ();
 
 			// The return value is discarded, so this line neither reads nor stores the level.
 			// CheckLevelno reads "LevelNo" itself.
@@ -162,10 +163,6 @@ public class GameManager : MonoBehaviour
 			FinalScore = PlayerPrefs.GetInt ("coins");
 
 			LoadmainScene ();
-			// This is the second call to CheckLevelno; the first ran from Awake.
-			// Levelstartservices therefore starts twice, and onceStart, set true in Allbools
-			// between the two calls, keeps the analytics event to one.
-			CheckLevelno ();
 
 			if (templvl == 6) {
 				ObjsToActive [14].SetActive (false);
@@ -979,8 +976,7 @@ public class GameManager : MonoBehaviour
 
 	IEnumerator Levelstartservices(){
 		yield return new WaitForSeconds (3);
-		// The 3-second delay lets both copies of this coroutine wait. The first to finish clears
-		// onceStart, so only one LevelStart is sent per load.
+		// Clearing onceStart keeps it to one LevelStart per load.
 		if (templvl == 1 && onceStart == true) {
 			AnalyticsEvent.LevelStart (1);
 			// Levels 1 to 3 also open a tutorial step with the level number as a string. The
@@ -1495,7 +1491,11 @@ IEnumerator Timer()
 		// fin=1500 and total_score=1400.
 		int fin = i + j + k + s;
 		total_score = fin - 100;
-		PlayerPrefs.SetInt ("coins", total_score);
+		// Clearing score stops Update from replacing this figure on later frames, so the coins
+		// stored and on the board are the reward shown, on top of the coins held at the start.
+		score = false;
+		PlayerPrefs.SetInt ("coins", total_score + FinalScore);
+		Coin_board.coins_counter = total_score;
 		MissionCompletionReward [4].text = total_score.ToString ();
 		MissionCompletionReward [4].GetComponent<DOTweenAnimation> ().DORestart (false);
 		MissionCompleteCoinAnim [4].GetComponent<DOTweenAnimation> ().DORestart (false);

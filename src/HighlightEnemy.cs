@@ -75,6 +75,11 @@ public class HighlightEnemy : MonoBehaviour
                 if (hit.collider.tag == "E1")
                 {
 
+                    // Aiming straight from one tank to another clears the first one's outline.
+                    if (Tank != null && Tank != hit.collider.transform.parent)
+                    {
+                        Tank.transform.parent.GetComponent<Outline>().enabled = false;
+                    }
                     Tank = hit.collider.transform.parent;
                     // The Outline sits on the grandparent of the hit collider, so the hierarchy
                     // must be collider, tank, outlined root.
@@ -142,6 +147,21 @@ public class HighlightEnemy : MonoBehaviour
 
                 }
 
+            }
+            // A ray that hits nothing has left the enemy too: outline, target and the level-3 freeze
+            // are cleared as for a non-E1 hit.
+            else
+            {
+                if (Tank != null)
+                {
+                    Tank.transform.parent.GetComponent<Outline>().enabled = false;
+                }
+                MissileAttack.highlighted = false;
+                MissileAttack.Enemy_Targets = null;
+                if (GameManager.instance.templvl == 3 && Complete.EnemyCount == 2)
+                {
+                    GameManager.instance.Rtc_Tank.GetComponent<Rigidbody>().isKinematic = false;
+                }
             }
 
             // Spread over two frames: the first frame hides slots 1 to 3, a later frame shows slot

@@ -826,14 +826,12 @@ public partial class MainManager : MonoBehaviour
             if(PlayerPrefs.GetInt("buy_neverActiveT3") !=1)
             {
                 tanksUnlocking[5].SetActive(true);
-                // For tank index 2 this switches markers 5 and 3, while ShowTanks uses 5 and 4 for
-                // the same tank.
-                tanksUnlocking[3].SetActive(true);
+                tanksUnlocking[4].SetActive(true);
             }
             if(PlayerPrefs.GetInt("buy_neverActiveT3") ==1)
             {
                  tanksUnlocking[5].SetActive(false);
-                 tanksUnlocking[3].SetActive(false);
+                 tanksUnlocking[4].SetActive(false);
                  tanksUnlocking[0].SetActive(true);
                  tanksUnlocking[2].SetActive(true);
             }

@@ -26,8 +26,6 @@ public class Misile_explosion : MonoBehaviour {
 	}
 	IEnumerator playerhit(){
 		smoke.SetActive (false);
-		// When the loop ends i is 2, so the effect that gets turned off afterwards is
-		// explosioneffect[2]; the array needs at least three entries.
 		for (i = 0; i < 2; i++) {
 			explosioneffect [i].SetActive (true);
 			blastSound.Play ();
@@ -36,7 +34,9 @@ public class Misile_explosion : MonoBehaviour {
 		// running.
 		this.gameObject.GetComponent<MeshRenderer> ().enabled = false;
 		yield return new WaitForSeconds (10.0f);
-		explosioneffect[i].SetActive (false);
+		for (i = 0; i < 2; i++) {
+			explosioneffect[i].SetActive (false);
+		}
 		blastSound.Stop ();
 	}
 }

@@ -67,15 +67,14 @@ public class MissileAttack : MonoBehaviour {
             } catch {
             }
 
-            StartCoroutine(addMis ());
+            StartCoroutine(addMis (tempMissile));
         }
 	}
-	IEnumerator addMis(){
-		// The missile returns to the pool 1.2 s after launch. tempMissile is one shared field, so
-		// firing again within that time changes which missile gets returned.
+	IEnumerator addMis(Transform missile){
+		// The missile returns to the pool 1.2 s after launch.
 		yield return new WaitForSeconds (1.2f);
-		allMissiles.Add (tempMissile);
-		tempMissile.gameObject.SetActive (false);
-		tempMissile.SetParent (MissileParent);
+		allMissiles.Add (missile);
+		missile.gameObject.SetActive (false);
+		missile.SetParent (MissileParent);
 	}
 }

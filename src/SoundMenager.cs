@@ -93,9 +93,8 @@ public class SoundMenager : MonoBehaviour
             case SoundGame.VisualOnTarget:
                 visualontarget.Play();
                 break;
-            // DemoAircraft plays the visualontarget source, not demoaircraft.
             case SoundGame.DemoAircraft:
-                visualontarget.Play();
+                demoaircraft.Play();
                 break;
 
                
@@ -148,7 +147,7 @@ public class SoundMenager : MonoBehaviour
                 visualontarget.Stop();
                 break;
             case SoundGame.DemoAircraft:
-                visualontarget.Stop();
+                demoaircraft.Stop();
                 break;
 
 

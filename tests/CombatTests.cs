@@ -60,6 +60,18 @@ public class CombatTests : SceneTest
     }
 
     [Fact]
+    public void AnEnemyKeepsAimingWhileThePlayerLeavesAnothersRange()
+    {
+        // Both enemies chase into range; the player then leaves Enemy1's range and moves within Enemy2's.
+        Mission(4);
+        Act(Drive(60, 70), "wait 12", Drive(100, 70), "wait 0.5", Drive(95, 60), "wait 0.5");
+        Assert.False(EnemyShooting.enemyTeritory);
+        Transform tank = Obj("Enemy2Tank").transform, player = Obj("PlayerTank").transform;
+        Assert.True(Vector3.Distance(tank.position, player.position) < 40f);
+        Assert.True(Vector3.Dot(tank.forward, (player.position - tank.position).normalized) > 0.99f);
+    }
+
+    [Fact]
     public void EnemyShellExplodesOnAWallAndDamagesFlashesAndShakesOnThePlayer()
     {
         // Behind the wall the shell hits it ("OB"): it explodes and is gone, the tank is not hit.
@@ -145,6 +157,16 @@ public class CombatTests : SceneTest
     }
 
     [Fact]
+    public void TwoStrikesInQuickSuccessionBothReturnToThePool()
+    {
+        Mission(4, ("Airstrikes", 2));
+        Act("aim Enemy1", "wait 0.1", "MissileAttack.fire", "wait 0.5", "MissileAttack.fire", "wait 3");
+        var pool = Obj("MissileAttack").GetComponent<MissileAttack>().allMissiles;
+        Assert.Equal(3, pool.Distinct().Count());
+        Assert.False(Obj("Missile1").activeSelf || Obj("Missile2").activeSelf);
+    }
+
+    [Fact]
     public void TheCannonTakesTheEnemysHealthAndItsOwnDeathPathRuns()
     {
         // Level 2 from the menu: the tutorial's attack is 100 while two enemies are left, 50 at the last.
@@ -207,8 +229,10 @@ public class CombatTests : SceneTest
     [Fact]
     public void FireSpendsAStrikeOnlyOnATargetAndWhileStrikesLast()
     {
+        // Aimed at an enemy, then away where the aim hits nothing: no target is left.
         Mission(4, ("Airstrikes", 1));
-        Act("MissileAttack.fire", "wait 2");
+        Act("aim Enemy1", "wait 0.1", "aim AirGun", "wait 0.1", "MissileAttack.fire", "wait 2");
+        Assert.True(Saw("outline off: Enemy1"));
         Assert.Equal(1, PlayerPrefs.GetInt("Airstrikes"));
         Assert.False(Saw("shown: Missile"));
 

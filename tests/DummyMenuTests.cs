@@ -47,7 +47,6 @@ public class DummyMenuTests : SceneTest
     [Fact]
     public void LevelListOpensThirteenLevels_CompletedCurrentAndLockedColours()
     {
-        PlayerPrefs.SetInt("LockOpened", 15);
         Start("DummyMain");
         Act("DummyyyyyMainn.AllPannelBtns hanger", "DummyyyyyMainn.AllPannelBtns missions");
         Assert.True(Shown("levelsPanel") && Shown("backToHangarBtn") && !Shown("backToMenuBtn"));
@@ -56,6 +55,17 @@ public class DummyMenuTests : SceneTest
         Assert.True(Shown("lock14") && Shown("lock15"));
         Act("DummyyyyyMainn.AllPannelBtns backToHanger");
         Assert.True(Shown("hangarPanel") && !Shown("levelsPanel"));
+    }
+
+    [Fact]
+    public void ProgressSavedBeyondThirteenLevelsStaysOpen()
+    {
+        PlayerPrefs.SetInt("LockOpened", 15);
+        Start("DummyMain");
+        Act("DummyyyyyMainn.AllPannelBtns levels");
+        Assert.True(Saw("colour: level15 = #022D02FF"));
+        Assert.False(Shown("lock14") || Shown("lock15"));
+        Assert.Equal(15, PlayerPrefs.GetInt("LockOpened"));
     }
 
     [Fact]

@@ -108,7 +108,10 @@ public class LevelsTests : SceneTest
         Assert.True(Gm.timerText.enabled);
         Assert.False(Shown("L12_CutsceneCamera"));
         Wait(2.1f);
-        Assert.True(Saw("text: CountdownText = 4"));
+        Assert.Contains("text: CountdownText = 4.5", Trace.Lines);
+        Assert.DoesNotContain("text: CountdownText = 4", Trace.Lines);
+        Wait(2f);
+        Assert.Contains("text: CountdownText = 4", Trace.Lines);
     }
 
     // L2 and the rule under it: pause stops time, so the loading and its coroutines wait.
@@ -234,12 +237,13 @@ public class LevelsTests : SceneTest
     {
         Mission(3, ("coins", 100), ("LockOpened", 9), ("Levelcompleted", 8), ("2xcoins", 1));
         Complete.final_destroyedunits = 300; // two kills
-        Gm.Player_health.fillAmount = 0.6f;
+        Gm.Player_health.fillAmount = 0.63f; // health 63, counted in steps of 5 to 60
         Act("GameManager.startVictoryWork");
         Wait(12f);
         Assert.Equal("300", Text("UnitsReward"));
         Assert.Equal("60", Text("HealthReward"));
         Assert.Equal("1560", Text("TotalReward"));
+        Assert.Equal("1560", Text("CoinBoard"));
         Assert.Equal(100 + 1560, Pref("coins"));
         Assert.Equal(9, Pref("LockOpened"));
         Assert.Equal(8, Pref("Levelcompleted"));
@@ -271,6 +275,21 @@ public class LevelsTests : SceneTest
         Assert.True(Shown("LevelFunc1") && Shown("Hint_Fire"));
         Assert.False(Shown("Hint_Aim"));
         Assert.True(Saw("tween restarted: Hint_Fire"));
+    }
+
+    // L9: level 9's waves: driving into Complete's trigger shows the first and starts one countdown,
+    // however often the player drives out and in again.
+    [Fact]
+    public void Level9WavesCountDownOnceWhateverTheTriggerEntries()
+    {
+        Mission(9);
+        Wait(8.1f);
+        Drive(9, 0, 40);
+        Assert.True(Shown("Enemy1"));
+        Drive(9, 0, 0);
+        Drive(9, 0, 40);
+        Wait(3.1f);
+        Assert.Equal(29, Obj("Enemies").GetComponent<Complete>().timeLeft);
     }
 
     // L9: level 4's ambush zone (activatorDeactivator) and level 3's checkpoint; level 10's

@@ -19,7 +19,7 @@ public class SoundTests : SceneTest
     [InlineData("InforcementArived", "inforcementarrived", true)]
     [InlineData("GoGoGo", "gogogo", true)]
     [InlineData("VisualOnTarget", "visualontarget", true)]
-    [InlineData("DemoAircraft", "visualontarget", true)]
+    [InlineData("DemoAircraft", "demoaircraft", true)]
     public void S1_PlaySoundPlaysTheMappedSourceAndStopSoundStopsIt(string sound, string source, bool stops)
     {
         Start("Main");

@@ -135,6 +135,7 @@ namespace UnityEngine
         public const float Rad2Deg = (float)(180.0 / Math.PI);
         public static float Round(float f) => (float)Math.Round(f, MidpointRounding.ToEven);
         public static float Max(float a, float b) => a > b ? a : b;
+        public static int Max(int a, int b) => a > b ? a : b;
         public static float Clamp(float v, float min, float max) => v < min ? min : v > max ? max : v;
         public static float Clamp01(float v) => Clamp(v, 0f, 1f);
     }
