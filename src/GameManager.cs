@@ -1130,7 +1130,7 @@ public class GameManager : MonoBehaviour
 
 
 /// <summary>
-/// This ticks every 2 seconds and restarts itself each time, taking 0.5 off TimeLeft per tick. From
+/// This ticks every 2 seconds and restarts itself until a fail, taking 0.5 off TimeLeft per tick. From
 /// the default 5.0 it reaches zero after 10 ticks, about 20 seconds.
 /// </summary>
 IEnumerator Timer()
@@ -1156,12 +1156,14 @@ IEnumerator Timer()
 			RTC_UIDragController.aimpressed = false;
 
 			EbulletExplusion.instance.activeFail();
+			// The failed level's countdown ends here, so the fail runs once.
+			yield break;
 
 		}
 		TimeLeft -= 0.5f;
 		timerText.text = (TimeLeft).ToString ();
-		// A new Timer is started on every tick whatever the outcome. Only StopAllCoroutines in
-		// addition ends the chain.
+		// A new Timer is started on every tick but a fail's. Only StopAllCoroutines in addition
+		// ends the chain after a win.
 		StartCoroutine (Timer ());
 }
 

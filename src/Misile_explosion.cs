@@ -20,6 +20,8 @@ public class Misile_explosion : MonoBehaviour {
 	void OnTriggerEnter( Collider col ){
 		if (col.gameObject.tag == "E1") {
 			// The E1 collider sits on a child, so the health component is looked up on its parent.
+			// No health left runs its death path too, which stops the tank firing and chasing.
+			col.transform.parent.GetComponent<E1health> ().e1health = 0;
 			col.transform.parent.GetComponent<E1health> ().killEnemy ();
 			StartCoroutine (playerhit ());
 		}

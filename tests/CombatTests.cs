@@ -147,6 +147,7 @@ public class CombatTests : SceneTest
         Assert.True(Saw("material: Enemy1Hull dying") && Saw("shown: Enemy1Skull") && Saw("tween restarted: Enemy1Skull"));
         Assert.Equal(3, Complete.EnemyCount);
         Assert.True(Saw("text: TargetsDestroyed = 1"));
+        Assert.False(Obj("Enemy1Tank").GetComponent<SphereCollider>().enabled);
         Material dying = Obj("Enemy1Tank").GetComponent<E1health>().dyingMat;
         Act("wait 1.5");
         Assert.True(Saw("hidden: Missile1") && Saw("hidden: Enemy1Skull"));

@@ -112,6 +112,9 @@ public class LevelsTests : SceneTest
         Assert.DoesNotContain("text: CountdownText = 4", Trace.Lines);
         Wait(2f);
         Assert.Contains("text: CountdownText = 4", Trace.Lines);
+        // Nine enemies left when it runs out: the level fails, once.
+        Wait(20f);
+        Assert.Single(Trace.Lines, l => l == "analytics: LevelFail 12");
     }
 
     // L2 and the rule under it: pause stops time, so the loading and its coroutines wait.
