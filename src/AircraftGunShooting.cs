@@ -8,8 +8,8 @@ using System.Collections;
 public class AircraftGunShooting : MonoBehaviour {
 
     /// <summary>
-    /// Static, so this flag is shared by every gun: one gun's exit stops all of them from aiming,
-    /// but a gun with the player inside its own trigger.
+    /// Static, so this flag is shared by every gun: one gun's exit stops the others from aiming,
+    /// except a gun that still has the player inside its own trigger.
     /// </summary>
     public static bool enemyTeritory;
     bool inRange;
